@@ -1,0 +1,60 @@
+using UnityEngine;
+using System;
+
+[System.Serializable]
+public partial class RessPanelAnim : MonoBehaviour
+{
+	public RessPanelAnim()
+	{
+	}
+
+	public virtual void Start()
+	{
+		animator.enabled = false;
+		anim1 = false;
+		anim2 = false;
+	}
+
+	/// <summary>
+	/// Slides the panel down; clearing anim2 keeps only one direction active.
+	/// </summary>
+	public virtual void KlikRunter()
+	{
+		animator.enabled = true;
+		anim1 = true;
+		anim2 = false;
+	}
+
+	public virtual void KlikHoch()
+	{
+		animator.enabled = true;
+		anim2 = true;
+		anim1 = false;
+	}
+
+	/// <summary>
+	/// Re-sends the flags every frame once the animator is enabled, so the other bool is always
+	/// cleared.
+	/// </summary>
+	public virtual void Update()
+	{
+		bool true_ = true;
+		if (anim1 == true_)
+		{
+
+			animator.SetBool("anim1", true);
+			animator.SetBool("anim2", false);
+		}
+
+		if (anim2 == true_)
+		{
+			animator.SetBool("anim2", true);
+			animator.SetBool("anim1", false);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}

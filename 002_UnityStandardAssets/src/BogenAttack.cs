@@ -1,0 +1,76 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BogenAttack : MonoBehaviour
+{
+
+
+
+
+    /// <summary>
+    /// Hides the bow by turning off child 0 of the object tagged "BogenObject".
+    /// </summary>
+    public void DeactivateAttack()
+    {
+
+        GameObject player = GameObject.FindGameObjectWithTag("BogenObject");
+        GameObject BogenManager = player.transform.GetChild(0).gameObject;
+        BogenManager.gameObject.SetActive(false);
+    }
+
+    public void ClickAttack()
+    {
+
+        GameObject player = GameObject.FindGameObjectWithTag("BogenObject");
+        GameObject BogenManager = player.transform.GetChild(0).gameObject;
+        BogenManager.gameObject.SetActive(true);
+
+
+
+        PlayerInfo sch1 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        // An arrow is spent without checking the count; BogenDMG hides the bow once it reaches
+        // zero.
+        sch1.Pfeile -= 1f;
+
+
+        StartCoroutine(Time());
+
+        Animator Schwerti = GameObject.FindWithTag("Player").GetComponent<Animator>();
+        Schwerti.SetBool("BogenAttacke", true);
+
+
+        PlayerInfo wwc = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        // Every bow shot costs 0.2 water and 0.2 food and adds 0.1 WC.
+        wwc.Wasser -= .2f;
+        wwc.Essen -= .2f;
+        wwc.WC += .1f;
+
+
+    }
+    /// <summary>
+    /// The name Time hides UnityEngine.Time inside this class.
+    /// </summary>
+    IEnumerator Time()
+    {
+
+        yield return new WaitForSeconds(.3f);
+
+        GameObject player = GameObject.FindGameObjectWithTag("Player");
+        // Player child 9 is pulsed on for one frame so that one arrow fires per click.
+        GameObject PfeilManager = player.transform.GetChild(9).gameObject;
+        PfeilManager.SetActive(true);
+        StartCoroutine(Time1());
+    }
+    IEnumerator Time1()
+    {
+
+        // A 0.001 s wait ends on the next frame at normal frame rates.
+        yield return new WaitForSeconds(.001f);
+
+        GameObject player = GameObject.FindGameObjectWithTag("Player");
+        GameObject PfeilManager = player.transform.GetChild(9).gameObject;
+        PfeilManager.SetActive(false);
+    }
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class BuildSchwertSchild : MonoBehaviour
+{
+    int AddMessing = 25;
+    int AddEisen = 25;
+    int AddStahl = 25;
+
+    public int AddHealth = 1000;
+
+    /// <summary>
+    /// Costs 25 each of brass, iron and steel, shows both the shield and the second sword, and adds
+    /// 1000 durability.
+    /// </summary>
+    public void ClickBuildSchwertSchild()
+    {
+
+        PlayerInfo ress = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        ress.Messing -= AddMessing;
+        ress.Eisen -= AddEisen;
+        ress.Stahl -= AddStahl;
+
+
+        GameObject player1 = GameObject.FindGameObjectWithTag("SchildObject");
+        GameObject SchildObj = player1.transform.GetChild(0).gameObject;
+        SchildObj.gameObject.SetActive(true);
+
+        // The objects tagged "SchildObject" and "Schwert2Object" must both exist or this throws.
+        GameObject player2 = GameObject.FindGameObjectWithTag("Schwert2Object");
+        GameObject SchwertObj = player2.transform.GetChild(0).gameObject;
+        SchwertObj.gameObject.SetActive(true);
+
+        PlayerInfo wc = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        wc.SchwertSchildHealth += AddHealth;
+
+    }
+}

@@ -1,0 +1,129 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Greys out and reddens each build button whose material cost the player cannot cover, re-checked
+/// every frame.
+/// </summary>
+public class ButtonMNG : MonoBehaviour
+{
+
+    public Button BTBauFeld;
+    public Button BTBuildHolzWand;
+    public Button BTBuildHolzWandFenster;
+    public Button BTBuildHolzTuer;
+    public Button BTBauBuchRegal;
+    public Button BTBauHolzZaun;
+    public Button BTBauTisch;
+    public Button BTBauBrunnen;
+    public Button BTBauWC;
+
+
+    void Update()
+    {
+        // The player lookup runs every frame; a scene without a "Player" tagged object throws
+        // here.
+        PlayerInfo stats = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+
+        // Thresholds sit just under the whole cost, so a stock of exactly 5 seeds counts as
+        // enough.
+        if (stats.Samen >= 4.99)
+        {
+
+            (BTBauFeld as Button).enabled = true;
+            BTBauFeld.image.color = Color.white;
+
+        }
+        // Runs after the enable check, so a value equal to the threshold itself ends disabled and
+        // red.
+        if (stats.Samen <= 4.99)
+        {
+            (BTBauFeld as Button).enabled = false;
+            BTBauFeld.image.color = Color.red;
+        }
+
+
+        // Wall, window wall and table share one wood threshold of just under 50.
+        if (stats.Holz >= 49.99)
+        {
+
+            (BTBuildHolzWand as Button).enabled = true;
+            BTBuildHolzWand.image.color = Color.white;
+            (BTBuildHolzWandFenster as Button).enabled = true;
+            BTBuildHolzWandFenster.image.color = Color.white;
+            (BTBauTisch as Button).enabled = true;
+            BTBauTisch.image.color = Color.white;
+
+          
+        }
+        if (stats.Holz <= 49.99)
+        {
+            (BTBuildHolzWand as Button).enabled = false;
+            BTBuildHolzWand.image.color = Color.red;
+            (BTBuildHolzWandFenster as Button).enabled = false;
+            BTBuildHolzWandFenster.image.color = Color.red;
+            (BTBauTisch as Button).enabled = false;
+            BTBauTisch.image.color = Color.red;
+        }
+
+
+        if (stats.Holz >= 99.99)
+        {
+            (BTBuildHolzTuer as Button).enabled = true;
+            BTBuildHolzTuer.image.color = Color.white;
+            (BTBauBuchRegal as Button).enabled = true;
+            BTBauBuchRegal.image.color = Color.white;
+
+
+        }
+        if (stats.Holz <= 99.99)
+        {
+            (BTBuildHolzTuer as Button).enabled = false;
+            BTBuildHolzTuer.image.color = Color.red;
+            (BTBauBuchRegal as Button).enabled = false;
+            BTBauBuchRegal.image.color = Color.red;
+        }
+
+        // The fence needs just under 10 wood, the cheapest wood item in this menu.
+        if (stats.Holz >= 9.99)
+        {
+
+            (BTBauHolzZaun as Button).enabled = true;
+            BTBauHolzZaun.image.color = Color.white;
+
+        }
+
+
+        if (stats.Holz <= 9.99)
+        {
+            (BTBauHolzZaun as Button).enabled = false;
+            BTBauHolzZaun.image.color = Color.red;
+        }
+
+        if (stats.Stein >= 249.99)
+        {
+            (BTBauBrunnen as Button).enabled = true;
+            BTBauBrunnen.image.color = Color.white;
+
+        }
+
+        if (stats.Stein <= 249.99)
+        {
+            (BTBauBrunnen as Button).enabled = false;
+            BTBauBrunnen.image.color = Color.red;
+        }
+
+        if (stats.Holz >= 34.99)
+        {
+            (BTBauWC as Button).enabled = true;
+            BTBauWC.image.color = Color.white;
+        }
+
+        if (stats.Holz <= 34.99)
+        {
+            (BTBauWC as Button).enabled = false;
+            BTBauWC.image.color = Color.red;
+        }
+
+    }
+}

@@ -1,0 +1,177 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ButtonMNG2 : MonoBehaviour {
+
+
+    public Button BTBauKamin;
+    public Button BTBauDrahtZaun;
+    public Button BTBauDrahtTuer;
+    public Button BTBauInnenWandNormal;
+    public Button BTBauInnenWandTuer;
+    public Button BTBauSchranckKlein;
+    public Button BTBauBauSchranckGross;
+    public Button BTBauCouch;
+    public Button BTBauCouchSessel;
+
+
+    /// <summary>
+    /// Items with several materials are enabled by one combined check and disabled by one check per
+    /// material.
+    /// </summary>
+    void Update()
+    {
+        PlayerInfo stats = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+
+        // The fireplace needs both wood and stone; either check below can switch it back off.
+        if (stats.Holz >= 99.99 && stats.Stein >= 199.99)
+        {
+            (BTBauKamin as Button).enabled = true;
+            BTBauKamin.image.color = Color.white;
+        }
+
+        // Each shortfall check is separate and later in order, so any single missing material wins
+        // over the combined enable.
+        if (stats.Holz <= 99.99)
+        {
+            (BTBauKamin as Button).enabled = false;
+            BTBauKamin.image.color = Color.red;
+        }
+
+        if (stats.Stein <= 199.99)
+        {
+            (BTBauKamin as Button).enabled = false;
+            BTBauKamin.image.color = Color.red;
+        }
+
+
+        // The wire fence needs more iron than the wire door, with the same steel cost.
+        if (stats.Eisen >= 19.99 && stats.Stahl >= 9.99)
+        {
+            (BTBauDrahtZaun as Button).enabled = true;
+            BTBauDrahtZaun.image.color = Color.white;
+        }
+
+        if (stats.Eisen <= 19.99)
+        {
+            (BTBauDrahtZaun as Button).enabled = false;
+            BTBauDrahtZaun.image.color = Color.red;
+        }
+
+        if (stats.Stahl <= 9.99)
+        {
+            (BTBauDrahtZaun as Button).enabled = false;
+            BTBauDrahtZaun.image.color = Color.red;
+        }
+
+        if (stats.Eisen >= 9.99 && stats.Stahl >= 9.99)
+        {
+            (BTBauDrahtTuer as Button).enabled = true;
+            BTBauDrahtTuer.image.color = Color.white;
+        }
+
+        if (stats.Eisen <= 9.99)
+        {
+            (BTBauDrahtTuer as Button).enabled = false;
+            BTBauDrahtTuer.image.color = Color.red;
+        }
+
+        if (stats.Stahl <= 9.99)
+        {
+            (BTBauDrahtTuer as Button).enabled = false;
+            BTBauDrahtTuer.image.color = Color.red;
+        }
+
+        if (stats.Holz >= 24.99)
+        {
+
+            (BTBauInnenWandNormal as Button).enabled = true;
+            BTBauInnenWandNormal.image.color = Color.white;
+
+        }
+        if (stats.Holz <= 24.99)
+        {
+            (BTBauInnenWandNormal as Button).enabled = false;
+            BTBauInnenWandNormal.image.color = Color.red;
+        }
+
+        if (stats.Holz >= 34.99)
+        {
+            (BTBauInnenWandTuer as Button).enabled = true;
+            BTBauInnenWandTuer.image.color = Color.white;
+        }
+
+        if (stats.Holz <= 34.99)
+        {
+            (BTBauInnenWandTuer as Button).enabled = false;
+            BTBauInnenWandTuer.image.color = Color.red;
+        }
+
+        // Small and large cabinet share the same wood threshold.
+        if (stats.Holz >= 49.99)
+        {
+            (BTBauSchranckKlein as Button).enabled = true;
+            BTBauSchranckKlein.image.color = Color.white;
+            (BTBauBauSchranckGross as Button).enabled = true;
+            BTBauBauSchranckGross.image.color = Color.white;
+        }
+
+        if (stats.Holz <= 49.99)
+        {
+            (BTBauSchranckKlein as Button).enabled = false;
+            BTBauSchranckKlein.image.color = Color.red;
+            (BTBauBauSchranckGross as Button).enabled = false;
+            BTBauBauSchranckGross.image.color = Color.red;
+        }
+
+        // The couch needs iron, wood and cloth; each has its own disable check below.
+        if (stats.Eisen >= 49.99 && stats.Holz >= 149.99 && stats.Stoff >= 99.99)
+        {
+            (BTBauCouch as Button).enabled = true;
+            BTBauCouch.image.color = Color.white;
+        }
+
+        if (stats.Eisen <= 49.99)
+        {
+            (BTBauCouch as Button).enabled = false;
+            BTBauCouch.image.color = Color.red;
+        }
+
+        if (stats.Holz <= 149.99)
+        {
+            (BTBauCouch as Button).enabled = false;
+            BTBauCouch.image.color = Color.red;
+        }
+
+        if (stats.Stoff <= 99.99)
+        {
+            (BTBauCouch as Button).enabled = false;
+            BTBauCouch.image.color = Color.red;
+        }
+
+        // The armchair costs about half the couch in each material.
+        if (stats.Eisen >= 24.99 && stats.Holz >= 49.99 && stats.Stoff >= 49.99)
+        {
+            (BTBauCouchSessel as Button).enabled = true;
+            BTBauCouchSessel.image.color = Color.white;
+        }
+
+        if (stats.Eisen <= 24.99)
+        {
+            (BTBauCouchSessel as Button).enabled = false;
+            BTBauCouchSessel.image.color = Color.red;
+        }
+
+        if (stats.Holz <= 49.99)
+        {
+            (BTBauCouchSessel as Button).enabled = false;
+            BTBauCouchSessel.image.color = Color.red;
+        }
+
+        if (stats.Stoff <= 49.99)
+        {
+            (BTBauCouchSessel as Button).enabled = false;
+            BTBauCouchSessel.image.color = Color.red;
+        }
+    }
+}

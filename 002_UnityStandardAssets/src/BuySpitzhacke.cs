@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class BuySpitzhacke : MonoBehaviour {
+    public int AddHealth = 250;
+    private int AddHolz = 100;
+
+    /// <summary>
+    /// Activates the pickaxe model, adds 250 durability and charges 100 wood.
+    /// </summary>
+    public void kaufSpitzhacke()
+    {
+        GameObject axtobj = GameObject.FindGameObjectWithTag("SpitzhackeObject");
+        // The first child of the "SpitzhackeObject" object is taken as the pickaxe model.
+        GameObject axt = axtobj.transform.GetChild(0).gameObject;
+        axt.gameObject.SetActive(true);
+        PlayerInfo stats2 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        stats2.spitzHackeHealth += AddHealth;
+        PlayerInfo stats = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        // Wood is deducted without checking stock, so it can drop below zero.
+        stats.Holz -= AddHolz;
+    }
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LaborSensor : MonoBehaviour
+{
+
+
+    /// <summary>
+    /// When the player enters, the parent's ZDocFinder is switched off and Finder on; the parent
+    /// must carry both.
+    /// </summary>
+    public void OnTriggerEnter(Collider col)
+    {
+
+        if (col.gameObject.CompareTag("Player"))
+        {
+            ZDocFinder w = transform.parent.GetComponent<ZDocFinder>();
+            w.enabled = false;
+
+            Finder wh = transform.parent.GetComponent<Finder>();
+            wh.enabled = true;
+        }
+
+    }
+
+}

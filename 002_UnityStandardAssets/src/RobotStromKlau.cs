@@ -1,0 +1,59 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class RobotStromKlau : MonoBehaviour
+{
+    Transform WindGenerator;
+    public int Number;
+
+    /// <summary>
+    /// Picks 1 or 2 equally. 1 uses Finder. 2 heads for WindGenerator if one exists and otherwise
+    /// falls back to Finder. Each rerun of Start also starts another 120 s timer.
+    /// </summary>
+    void Start()
+    {
+
+        Finder find = transform.GetComponent<Finder>();
+        StartCoroutine (Time ());
+        Number = Random.Range(1, 3);
+
+        if (Number == 1)
+        {
+            find.enabled = true;
+        }
+        if (Number == 2)
+        {
+            if (GameObject.Find("WindGenerator"))
+            {
+                WindGenerator = GameObject.Find("WindGenerator").transform;
+                transform.GetComponent<UnityEngine.AI.NavMeshAgent>().destination = WindGenerator.position;
+            }
+            else
+            {
+                find.enabled = true;
+            }
+        }
+    }
+    public void OnCollisionStay(Collision col)
+    {
+        if (col.gameObject.CompareTag("WindGRO"))
+        {
+            PlayerInfo info = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+            info.Strom -= 0.1f;
+            // Touching the generator drains 0.1 Strom per physics step. Once Strom is at 2 or
+            // below, the target is chosen again.
+            if (info.Strom <= 2f)
+            {
+                Start();
+            }
+        }
+    }
+    IEnumerator Time()
+    {
+        yield return new WaitForSeconds(120f);
+        Finder finder = transform.GetComponent<Finder>();
+        finder.enabled = false;
+        Start();
+    }
+}

@@ -1,0 +1,33 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class SaegeBlattSound : MonoBehaviour
+{
+    public AudioSource SoundEffect;
+    public void OnCollisionEnter(Collision col)
+    {
+        if (col.gameObject.CompareTag("Zombie"))
+        {
+            StartCoroutine(Time());
+        }if (col.gameObject.CompareTag("Ratte"))
+        {
+            StartCoroutine(Time());
+        }if (col.gameObject.CompareTag("Baum"))
+        {
+            StartCoroutine(Time());
+        }
+    }
+    /// <summary>
+    /// The sound turns on 0.1 s after a hit and off 0.5 s later. Each hit starts its own coroutine,
+    /// so overlapping hits overlap.
+    /// </summary>
+    IEnumerator Time()
+    {
+        yield return new WaitForSeconds(0.1f);
+        SoundEffect.GetComponent<AudioSource>().enabled = true;
+
+        yield return new WaitForSeconds(0.5f);
+        SoundEffect.GetComponent<AudioSource>().enabled = false;
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Sonne : MonoBehaviour
+{
+    private Animator animator;
+
+    /// <summary>
+    /// The animator starts disabled; Time then runs it for 2 seconds out of every 32.
+    /// </summary>
+    private void Start()
+    {
+        Animator animator = GameObject.FindWithTag("Sonne").GetComponent<Animator>();
+        animator.enabled = false;
+        StartCoroutine(Time());
+    }
+
+    IEnumerator Time()
+    {
+        yield return new WaitForSeconds(30f);
+        Animator animator = GameObject.FindWithTag("Sonne").GetComponent<Animator>();
+        animator.enabled = true;
+        yield return new WaitForSeconds(2f);
+        animator.enabled = false;
+        // Restarts itself, so the cycle repeats for as long as this object lives.
+        StartCoroutine(Time());
+    }
+
+}

@@ -1,0 +1,79 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Saved table with the same damage rules as SpecificObject; when destroyed it also hides the
+/// chemistry panel.
+/// </summary>
+public class SpecificObjectTisch : SaveAbleObject
+{
+
+    [SerializeField]
+    private float speed;
+    [SerializeField]
+    private float strength;
+
+    public GameObject DestroyFX;
+    [SerializeField]
+    public float Health = 100;
+
+    public void OnCollisionStay(Collision col)
+    {
+        if (col.gameObject.CompareTag("Zombie"))
+        {
+            // Drains 0.05 per contact step, so 2000 steps from full health.
+            Health -= 0.05f;
+
+            if (Health <= 0)
+            {
+                StartCoroutine(TimeDead());
+            }
+        }
+    }
+    private void OnCollisionEnter(Collision col)
+    {
+        if (col.gameObject.CompareTag("DynamitDMG"))
+        {
+            // Four dynamite hits take full health of 100 to zero.
+            Health -= 25f;
+
+            if (Health <= 0)
+            {
+                StartCoroutine(TimeDead());
+            }
+        }
+    }
+    public void OnTriggerEnter(Collider other)
+    {
+        if (other.CompareTag("Buldozer"))
+        {
+            DestroySaveable();
+        }
+    }
+    IEnumerator TimeDead()
+    {
+        yield return new WaitForSeconds(0.1f);
+        // Needs an object tagged ChemiePanel in the scene; the lookup result is used without a
+        // null check.
+        GameObject chemie = GameObject.FindGameObjectWithTag("ChemiePanel");
+        GameObject ChemiePanel = chemie.transform.GetChild(0).gameObject;
+        ChemiePanel.gameObject.SetActive(false);
+        Instantiate(DestroyFX, transform.position, Quaternion.identity);
+        DestroySaveable();
+    }
+
+    public override void Save(int id)
+    {
+        // Stored as speed_strength_Health; Load reads values[4] to values[6] in this order.
+        saveStats = speed + "_" + strength + "_" + Health;
+        base.Save(id);
+    }
+    public override void Load(string[] values)
+    {
+        speed = float.Parse(values[4]);
+        strength = float.Parse(values[5]);
+        Health = float.Parse(values[6]);
+        base.Load(values);
+    }
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class Zanimator : MonoBehaviour {
+    void Start()
+    {
+        Animator m_animator = GetComponent<Animator>();
+        // The Animator stays off until this object enters a SeeArea trigger.
+        m_animator.enabled = false;
+    }
+
+    public void OnTriggerEnter(Collider other)
+    {
+        if (other.CompareTag("SeeArea"))
+        {
+            Animator m_animator = GetComponent<Animator>();
+            m_animator.enabled = true;
+        }
+    }
+    /// <summary>
+    /// Leaving SeeArea switches animation off again.
+    /// </summary>
+    public void OnTriggerExit(Collider other)
+    {
+        if (other.CompareTag("SeeArea"))
+        {
+            Animator m_animator = GetComponent<Animator>();
+            m_animator.enabled = false;
+        }
+    }
+}
