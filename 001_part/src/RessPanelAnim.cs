@@ -4,6 +4,10 @@ using System;
 [System.Serializable]
 public partial class RessPanelAnim : MonoBehaviour
 {
+	public Animator animator;
+	public bool anim1;
+	public bool anim2;
+
 	public RessPanelAnim()
 	{
 	}

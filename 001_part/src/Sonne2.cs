@@ -4,6 +4,15 @@ using System;
 [System.Serializable]
 public partial class Sonne2 : MonoBehaviour
 {
+	public Light sun;
+	public float hour;
+	public float time;
+	public float DayLength;
+	public float NightLength;
+	public GameObject Mutternacht;
+	public GameObject Muttertag;
+	public GameObject Nacht;
+	public GameObject Tag;
 
 	public Sonne2()
 	{

@@ -29,7 +29,7 @@ public class Ruestung01DMG : MonoBehaviour
         {
             PlayerInfo info = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
             // Zombie contact costs 1 armour per physics step, plus 0.05 each of water and food.
-            info.Ruestung01Health -= 1f;
+            info.Ruestung01Health--;
 
             info.Wasser -= 0.05f;
             info.Essen -= 0.05f;

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class Sonne : MonoBehaviour
+public partial class Sonne : MonoBehaviour
 {
     private Animator animator;
 
