@@ -30,9 +30,14 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value) => Set(key, "i" + value.ToString(CultureInfo.InvariantCulture));
         public static int GetInt(string key, int defaultValue = 0) => Get(key, 'i') is string v ? int.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
+        public static void SetFloat(string key, float value) => Set(key, "f" + value.ToString("R", CultureInfo.InvariantCulture));
+        public static float GetFloat(string key, float defaultValue = 0f) => Get(key, 'f') is string v ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
         public static void SetString(string key, string value) => Set(key, "s" + value);
         public static string GetString(string key, string defaultValue = "") => Get(key, 's') ?? defaultValue;
         public static bool HasKey(string key) => Read().ContainsKey(key);
         public static void DeleteAll() => File.Delete(FilePath);
+
+        /// <summary>Every Set is written to the file at once, so there is nothing left to write.</summary>
+        public static void Save() { }
     }
 }

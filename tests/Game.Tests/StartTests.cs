@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class StartTests : GameTest
+{
+    [Fact]
+    public void TheStartRunsTheSceneShowsTheHudAndSavesThePlayer()
+    {
+        var output = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(output);
+        try
+        {
+            Program.Main(new[] { "120" });
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+
+        string[] lines = output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
+        Assert.Equal(3, lines.Length);
+        Assert.StartsWith("t=60s day | health 100 %", lines[0]);
+        Assert.Contains("Holz 0", lines[1]);
+        Assert.Contains(prefsFile, lines[2]);
+        Assert.Equal(2, PlayerPrefs.GetInt("ObjectCount"));
+        Assert.StartsWith("Player_(0.0, 0.0, 0.0)_", PlayerPrefs.GetString("0"));
+    }
+}
