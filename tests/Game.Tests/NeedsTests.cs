@@ -1,0 +1,117 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class NeedsTests : GameTest
+{
+    /// <summary>The HUD as the scene has it: every bar, sign and text of Bedurfnisse, and the GameOver panel.</summary>
+    private static Bedurfnisse MakeHud()
+    {
+        var hud = Make("HUD").AddComponent<Bedurfnisse>();
+        foreach (var f in typeof(Bedurfnisse).GetFields())
+            f.SetValue(hud, f.FieldType == typeof(GameObject) ? Make(f.Name) : (object)Make(f.Name).AddComponent(f.FieldType));
+        hud.GameOver = Make("GameOverPanel", parent: Make("GameOver", "GameOver").transform);
+        hud.GameOver.SetActive(false);
+        return hud;
+    }
+
+    [Fact]
+    public void BarsShowTheNeedsAndThirstDrainsHealth()
+    {
+        var player = MakePlayer();
+        var hud = MakeHud();
+        player.Wasser = 0;
+        player.Essen = 300;
+        player.WC = 50;
+        player.Strom = 50;
+        player.Kills = 7;
+
+        Engine.Run(10);
+        Assert.Equal(200, player.Essen);
+        Assert.Equal(1f, hud.EssenGui.fillAmount);
+        Assert.Equal(0.25f, hud.WCGui.fillAmount);
+        Assert.Equal(0.5f, hud.StromGui.fillAmount);
+        Assert.True(hud.StromAn.activeSelf);
+        Assert.False(hud.StromAus.activeSelf || hud.DangerE.activeSelf || hud.DangerWC.activeSelf);
+        Assert.True(hud.DangerW.activeSelf);
+        Assert.Equal(95f, player.Health, 2);
+        Assert.Equal(0.95f, hud.healthGui.fillAmount, 3);
+        Assert.Equal(" 7", hud.Killstext.text);
+
+        player.Wasser = 100;
+        Engine.Step(0.02f);
+        Assert.False(hud.DangerW.activeSelf);
+        Assert.Equal(0.5f, hud.WasserGui.fillAmount);
+    }
+
+    [Fact]
+    public void DyingOfThirstStopsThePlayerAndShowsGameOver()
+    {
+        var player = MakePlayer();
+        var hud = MakeHud();
+        player.Wasser = 0;
+        player.Health = 1;
+        player.Holz = 12;
+        player.Munition = 30;
+        player.Pfeile = 5;
+
+        Engine.Run(3);
+        Assert.True(player.Health <= 0);
+        Assert.False(player.GetComponent<HelliSteuerung>().enabled || player.GetComponent<HelliSteuerung2>().enabled);
+        Assert.False(player.GetComponent<CapsuleCollider>().enabled);
+        Assert.True(player.GetComponent<Animator>().GetBool("Dead"));
+        Assert.Equal(0, player.axtHealth + player.Munition + player.Pfeile);
+        Assert.Equal(12, player.Holz);
+        Assert.True(hud.GameOver.activeSelf);
+    }
+
+    [Fact]
+    public void ZombiesRatsAndRadiationDrainThePlayer()
+    {
+        var player = MakePlayer();
+        player.SendMessage("OnCollisionStay", new Collision(Make("Zombie", "Zombie")));
+        player.SendMessage("OnCollisionStay", new Collision(Make("Ratte", "Ratte")));
+        player.SendMessage("OnTriggerStay", Make("Atom", "Atom").AddComponent<BoxCollider>());
+
+        Assert.Equal(100 - 0.05f - 0.02f - 0.005f, player.Health, 4);
+        Assert.Equal(200 - 0.05f - 0.02f - 0.03f, player.Wasser, 4);
+        Assert.Equal(200 - 0.05f - 0.02f - 0.01f, player.Essen, 4);
+        Assert.Equal(0.05f + 0.02f + 0.05f, player.WC, 4);
+    }
+
+    [Fact]
+    public void ResourceTextsShowTheCounts()
+    {
+        var player = MakePlayer();
+        player.Holz = 12;
+        player.Gold = 3;
+        Make("KristallManager", "KristallManager").AddComponent<KristallSteinBlau>().LilaKristall = 4;
+        var texts = Make("HUD").AddComponent<BilderTextManager>();
+        foreach (var f in typeof(BilderTextManager).GetFields()) f.SetValue(texts, Make(f.Name).AddComponent<Text>());
+
+        Engine.Step(0.02f);
+        Assert.Equal(" 12", texts.Holztext.text);
+        Assert.Equal(" 3", texts.Goldtext.text);
+        Assert.Equal(" 0", texts.Eisentext.text);
+        Assert.Equal(" 4", texts.KristallLilatext.text);
+    }
+
+    [Fact]
+    public void ResourcePanelSlidesDownAndUp()
+    {
+        var panel = Make("RessPanel").AddComponent<RessPanelAnim>();
+        var animator = panel.animator = panel.gameObject.AddComponent<Animator>();
+        Engine.Step(0.02f);
+        Assert.False(animator.enabled);
+
+        panel.KlikRunter();
+        Engine.Step(0.02f);
+        Assert.True(animator.enabled && animator.GetBool("anim1"));
+        Assert.False(animator.GetBool("anim2"));
+
+        panel.KlikHoch();
+        Engine.Step(0.02f);
+        Assert.True(animator.GetBool("anim2"));
+        Assert.False(animator.GetBool("anim1"));
+    }
+}
