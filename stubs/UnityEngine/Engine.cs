@@ -69,6 +69,12 @@ namespace UnityEngine
         /// <summary>Empties the scene and sets time, input and the engine's settings back to their start.</summary>
         public static void Reset()
         {
+            // As loading a new scene: the old scene's objects are destroyed (== null), not left alive.
+            foreach (var g in objects)
+            {
+                g.destroyed = true;
+                foreach (var c in g.components) c.destroyed = true;
+            }
             objects.Clear();
             behaviours.Clear();
             coroutines.Clear();
