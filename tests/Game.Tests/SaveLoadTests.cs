@@ -1,0 +1,113 @@
+using UnityEngine;
+using Xunit;
+
+public class SaveLoadTests : GameTest
+{
+    /// <summary>What Load needs in the scene: the manager, "Main Camera", "Cam2" and the Player.</summary>
+    private static PlayerInfo SceneForLoad()
+    {
+        Make("SaveGameManager").AddComponent<SaveGameManager>();
+        Make("Main Camera", "MainCamera").AddComponent<Camera>();
+        Make("Cam2").AddComponent<Camera>();
+        return MakePlayer();
+    }
+
+    /// <summary>A saveable script on its own object, its ObjectType set as the inspector would.</summary>
+    private static T Saveable<T>(string type) where T : SaveAbleObject
+    {
+        var script = Make(type).AddComponent<T>();
+        Scene.SetObjectType(script, type);
+        return script;
+    }
+
+    private static void AddPrefabs()
+    {
+        Resources.Add("Player", MakePlayer().gameObject);
+        Resources.Add("Tisch", Saveable<SpecificObject>("Tisch").gameObject);
+    }
+
+    [Fact]
+    public void LoadInAFreshSceneBringsBackThePlayersValuesAndTheTable()
+    {
+        var player = SceneForLoad();
+        player.Holz = 30;
+        player.Eisen = 7.5f;
+        player.Health = 62.5f;
+        player.Pfeile = 150;
+        player.Ruestung01Health = 29990;
+        var table = Saveable<SpecificObject>("Tisch");
+        table.transform.position = new Vector3(3.5f, 0, -12);
+        table.transform.rotation = Quaternion.Euler(0, 90, 0);
+        table.Health = 37.5f;
+        Engine.Step(0.02f); // both register in their Start
+        SaveGameManager.Instance.Save();
+
+        Engine.Reset(); // a fresh scene: only the PlayerPrefs file is left
+        var fresh = SceneForLoad();
+        AddPrefabs();
+        Engine.Step(0.02f);
+        SaveGameManager.Instance.Load();
+        Engine.Step(0.02f);
+
+        Assert.True(fresh == null);
+        var loaded = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        Assert.Equal((30f, 7.5f, 62.5f, 150f, 29990), (loaded.Holz, loaded.Eisen, loaded.Health, loaded.Pfeile, loaded.Ruestung01Health));
+        var tisch = Object.FindObjectOfType<SpecificObject>();
+        Assert.Equal(new Vector3(3.5f, 0, -12), tisch.transform.position);
+        Assert.Equal(90f, tisch.transform.eulerAngles.y, 3);
+        Assert.Equal(37.5f, tisch.Health);
+        Assert.Equal(2, SaveGameManager.Instance.SaveableObjects.Count); // the rebuilt objects registered in Start
+    }
+
+    [Fact]
+    public void LesenKeepsItsReadingProgressAndABulldozedTableIsNotSaved()
+    {
+        SceneForLoad();
+        var shelf = Saveable<Lesen>("BuchRegal");
+        shelf.lesen = 512.25f;
+        shelf.Health = 40;
+        var table = Saveable<SpecificObject>("Tisch");
+        Engine.Step(0.02f);
+        table.SendMessage("OnTriggerEnter", Make("Buldozer", "Buldozer").AddComponent<BoxCollider>());
+        SaveGameManager.Instance.Save();
+        Assert.Equal(2, PlayerPrefs.GetInt("ObjectCount")); // the Player and the shelf
+
+        shelf.lesen = 0;
+        AddPrefabs();
+        Resources.Add("BuchRegal", Saveable<Lesen>("BuchRegal").gameObject);
+        SaveGameManager.Instance.Load();
+        Engine.Step(0.02f);
+
+        Assert.True(shelf == null && table == null);
+        var loaded = Object.FindObjectOfType<Lesen>();
+        Assert.Equal((512.25f, 40f), (loaded.lesen, loaded.Health));
+        Assert.Null(Object.FindObjectOfType<SpecificObject>());
+    }
+
+    [Fact]
+    public void ASaveFromOneRunOfTheStartIsLoadedByTheNext()
+    {
+        var first = Scene.Build();
+        var info = first.Player.GetComponent<PlayerInfo>();
+        info.Gold = 12;
+        info.Wasser = 80.5f;
+        first.Player.transform.position = new Vector3(81.5f, 0, 149);
+        Engine.Run(1);
+        SaveGameManager.Instance.Save(); // as the start does at its end
+
+        Engine.Reset(); // the next run: a new scene, the same PlayerPrefs file
+        var next = Scene.Build();
+        Resources.Add("Player", MakePlayer().gameObject);
+        var kristalle = Saveable<KristallSteinBlau>("KristallManager");
+        kristalle.gameObject.tag = "KristallManager";
+        Resources.Add("KristallManager", kristalle.gameObject);
+        Engine.Step(0.02f);
+        SaveGameManager.Instance.Load();
+        Engine.Run(0.1f);
+
+        var loaded = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        Assert.Equal((12f, 80.5f), (loaded.Gold, loaded.Wasser));
+        Assert.Equal(new Vector3(81.5f, 0, 149), loaded.transform.position);
+        Assert.Equal(0.4025f, next.Needs.WasserGui.fillAmount, 4); // the HUD follows the loaded player
+    }
+}
