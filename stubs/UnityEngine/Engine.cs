@@ -69,6 +69,12 @@ namespace UnityEngine
         /// <summary>Empties the scene and sets time, input and the engine's settings back to their start.</summary>
         public static void Reset()
         {
+            // The old scene is unloaded: its objects are destroyed (== null), as static references to them would see.
+            foreach (var g in objects)
+            {
+                g.destroyed = true;
+                foreach (var c in g.components) c.destroyed = true;
+            }
             objects.Clear();
             behaviours.Clear();
             coroutines.Clear();
