@@ -51,11 +51,9 @@ namespace UnityEngine
             Each("OnGUI");
             Input.EndFrame();
 
-            foreach (var d in pendingDestroys.Where(d => d.time <= now + 1e-5).ToArray())
-            {
-                pendingDestroys.Remove(d);
-                DestroyNow(d.target);
-            }
+            var due = pendingDestroys.Where(d => d.time <= now + 1e-5).ToArray();
+            pendingDestroys.RemoveAll(d => d.time <= now + 1e-5);
+            foreach (var d in due) DestroyNow(d.target);
         }
 
         /// <summary>Runs frames for the given simulated seconds, or until Application.Quit.</summary>
@@ -69,6 +67,11 @@ namespace UnityEngine
         /// <summary>Empties the scene and sets time, input and the engine's settings back to their start.</summary>
         public static void Reset()
         {
+            foreach (var g in objects)
+            {
+                g.destroyed = true;
+                foreach (var c in g.components) c.destroyed = true;
+            }
             objects.Clear();
             behaviours.Clear();
             coroutines.Clear();
@@ -91,6 +94,9 @@ namespace UnityEngine
             foreach (var mb in behaviours.ToArray())
                 if (!mb.destroyed && mb.started && mb.isActiveAndEnabled) Call(mb, message);
         }
+
+        /// <summary>Removes by reference: Object's equality takes every destroyed object for null.</summary>
+        internal static void RemoveRef<T>(List<T> list, T item) => list.RemoveAll(x => ReferenceEquals(x, item));
 
         internal static IEnumerable<GameObject> SceneObjects() => objects.Where(g => !g.destroyed);
 
@@ -131,7 +137,7 @@ namespace UnityEngine
             var old = go.transform;
             var rt = new RectTransform { owner = go };
             rt.TakePlaceOf(old);
-            go.components[go.components.IndexOf(old)] = rt;
+            go.components[go.components.FindIndex(c => ReferenceEquals(c, old))] = rt;
             go.transformComponent = rt;
             old.destroyed = true;
             return rt;
@@ -172,10 +178,10 @@ namespace UnityEngine
             foreach (var g in Tree(root))
             {
                 g.isAsset = true;
-                objects.Remove(g);
+                RemoveRef(objects, g);
                 foreach (var mb in g.components.OfType<MonoBehaviour>())
                 {
-                    behaviours.Remove(mb);
+                    RemoveRef(behaviours, mb);
                     StopCoroutines(mb, c => true);
                 }
             }
@@ -301,7 +307,7 @@ namespace UnityEngine
                 {
                     foreach (var c in g.components) Gone(c);
                     g.destroyed = true;
-                    objects.Remove(g);
+                    RemoveRef(objects, g);
                 }
             }
             else if (target is Component c && !(c is Transform) && !c.owner.isAsset)
@@ -311,7 +317,7 @@ namespace UnityEngine
                     if (mb.isActiveAndEnabled) Call(mb, "OnDisable");
                     Call(mb, "OnDestroy");
                 }
-                c.owner.components.Remove(c);
+                RemoveRef(c.owner.components, c);
                 Gone(c);
             }
         }
@@ -321,7 +327,7 @@ namespace UnityEngine
             c.destroyed = true;
             if (c is MonoBehaviour mb)
             {
-                behaviours.Remove(mb);
+                RemoveRef(behaviours, mb);
                 StopCoroutines(mb, x => true);
             }
         }
@@ -363,7 +369,7 @@ namespace UnityEngine
         private static GameObject CloneTree(GameObject source, Dictionary<Object, Object> map)
         {
             var copy = (GameObject)Activator.CreateInstance(typeof(GameObject), true);
-            objects.Remove(copy);
+            RemoveRef(objects, copy);
             copy.name = source.name;
             copy.tag = source.tag;
             if (!source.activeSelf) copy.SetActive(false);

@@ -34,7 +34,7 @@ namespace UnityEngine
             if (newParent == parentTransform) return;
             Vector3 pos = position;
             Quaternion rot = rotation;
-            parentTransform?.children.Remove(this);
+            if (parentTransform != null) Engine.RemoveRef(parentTransform.children, this);
             parentTransform = newParent;
             newParent?.children.Add(this);
             if (worldPositionStays)
@@ -103,7 +103,7 @@ namespace UnityEngine
         {
             CopyFrom(other);
             parentTransform = other.parentTransform;
-            if (parentTransform != null) parentTransform.children[parentTransform.children.IndexOf(other)] = this;
+            if (parentTransform != null) parentTransform.children[parentTransform.children.FindIndex(c => ReferenceEquals(c, other))] = this;
             foreach (var child in other.children)
             {
                 child.parentTransform = this;
