@@ -69,6 +69,12 @@ namespace UnityEngine
         /// <summary>Empties the scene and sets time, input and the engine's settings back to their start.</summary>
         public static void Reset()
         {
+            // The old scene's objects are destroyed, as a scene unload does (== null afterwards).
+            foreach (var g in objects)
+            {
+                g.destroyed = true;
+                foreach (var c in g.components) c.destroyed = true;
+            }
             objects.Clear();
             behaviours.Clear();
             coroutines.Clear();
