@@ -33,7 +33,6 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public bool isPlaying { get; private set; }
         public void Play() => isPlaying = true;
-        public void Stop() => isPlaying = false;
     }
 
     public enum LightShadows { None, Hard, Soft }

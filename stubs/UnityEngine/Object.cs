@@ -96,7 +96,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
         public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
 
@@ -140,7 +139,6 @@ namespace UnityEngine
         public override string name { get { return owner.name; } set { owner.name = value; } }
 
         public T GetComponent<T>() => owner.GetComponent<T>();
-        public T[] GetComponents<T>() => owner.GetComponents<T>();
         public T GetComponentInChildren<T>(bool includeInactive = false) => owner.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => owner.GetComponentsInChildren<T>(includeInactive);
         public T GetComponentInParent<T>() => owner.GetComponentInParent<T>();
