@@ -82,8 +82,8 @@ public class Scene
 
     public string Hud()
     {
-        string bars = string.Join(" ", new[] { "healthGui", "WasserGui", "EssenGui", "WCGui", "StromGui" }
-            .Select(f => f.Replace("Gui", "") + " " + ((Image)Field(Needs, f)).fillAmount.ToString("P0", CultureInfo.InvariantCulture)));
+        string bars = string.Join(" ", new[] { Needs.healthGui, Needs.WasserGui, Needs.EssenGui, Needs.WCGui, Needs.StromGui }
+            .Select(bar => bar.name.Replace("Gui", "") + " " + bar.fillAmount.ToString("P0", CultureInfo.InvariantCulture)));
         string texts = string.Join(" ", typeof(BilderTextManager).GetFields().Where(f => f.FieldType == typeof(Text))
             .Select(f => f.Name.Replace("text", "") + ((Text)f.GetValue(Texts)).text));
         string daytime = Sun.GetComponent<Sonne>().Tag.activeSelf ? "day" : "night";
@@ -91,8 +91,6 @@ public class Scene
     }
 
     private static GameObject Tagged(string name, string tag) => new GameObject(name) { tag = tag };
-
-    private static object Field(object script, string name) => script.GetType().GetField(name).GetValue(script);
 
     /// <summary>Gives each public Image, Text and GameObject field of a HUD script an object of its own under the HUD.</summary>
     private static T Wire<T>(T script, Transform hud) where T : MonoBehaviour
