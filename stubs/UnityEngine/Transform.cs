@@ -97,7 +97,6 @@ namespace UnityEngine
             if (dir.magnitude > 1e-5f) rotation = Quaternion.LookRotation(dir, Vector3.up);
         }
 
-        public void LookAt(Transform target) => LookAt(target.position);
 
         internal void TakePlaceOf(Transform other)
         {
