@@ -45,9 +45,9 @@ public class PartyTests : GameTest
     }
 
     [Fact]
-    public void DontSeeMePunkSwitchesTheMemberWithTheViewArea()
+    public void DontSeeMePunkSwitchesTheMemberWithTheViewAreaAndASeenMemberFollows()
     {
-        Make("Player", "Player");
+        Make("Player", "Player").transform.position = new Vector3(0, 0, 100);
         var member = MakeMember();
         var model = Make("PunkModel", parent: member.transform);
         member.AddComponent<DontSeeMePunk>();
@@ -58,6 +58,8 @@ public class PartyTests : GameTest
 
         member.SendMessage("OnTriggerEnter", seeArea);
         Assert.True(model.activeSelf && member.GetComponent<PartyWait>().enabled && member.GetComponent<NavMeshAgent>().enabled && member.GetComponent<Animator>().enabled);
+        Engine.Run(1);
+        Assert.True(member.transform.position.z > 3);
 
         member.SendMessage("OnTriggerExit", seeArea);
         Assert.False(model.activeSelf || member.GetComponent<PartyWait>().enabled || member.GetComponent<NavMeshAgent>().enabled || member.GetComponent<Animator>().enabled);
