@@ -1,5 +1,5 @@
-// Stand-in for Unity's navigation (UnityEngine.AI). There is no navigation mesh: while enabled and not
-// stopped, an agent moves its transform straight toward its destination at its speed each frame.
+// Stand-in for Unity's navigation (UnityEngine.AI). There is no navigation mesh: while enabled, an agent
+// moves its transform straight toward its destination at its speed each frame.
 namespace UnityEngine.AI
 {
     public class NavMeshAgent : Behaviour
@@ -8,13 +8,12 @@ namespace UnityEngine.AI
         private bool hasTarget;
 
         public float speed { get; set; } = 3.5f;
-        public bool isStopped { get; set; }
         public Vector3 velocity { get; set; }
         public Vector3 destination { get { return hasTarget ? target : transform.position; } set { target = value; hasTarget = true; } }
 
         internal void Move(float dt)
         {
-            if (!enabled || isStopped || !hasTarget)
+            if (!enabled || !hasTarget)
             {
                 velocity = Vector3.zero;
                 return;

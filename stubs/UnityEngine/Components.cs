@@ -6,24 +6,16 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public struct AnimatorStateInfo
-    {
-        internal string state;
-        public bool IsName(string name) => state == name;
-    }
-
     public class Animator : Behaviour
     {
         private Dictionary<string, object> parameters = new Dictionary<string, object>();
-        private string state = "";
 
         public void SetBool(string name, bool value) => parameters[name] = value;
         public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && (bool)v;
         public void SetFloat(string name, float value) => parameters[name] = value;
         public void SetFloat(string name, float value, float dampTime, float deltaTime) => parameters[name] = value;
         public float GetFloat(string name) => parameters.TryGetValue(name, out var v) ? (float)v : 0f;
-        public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity) => state = stateName;
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { state = state };
+        public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity) { }
     }
 
     public class AudioClip : Object { }
@@ -45,8 +37,8 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public int pixelWidth { get; set; } = 1920;
-        public int pixelHeight { get; set; } = 1080;
+        internal int pixelWidth { get; set; } = 1920;
+        internal int pixelHeight { get; set; } = 1080;
 
         /// <summary>The first enabled camera tagged "MainCamera" on an active object.</summary>
         public static Camera main => Engine.SceneObjects().Where(g => g.activeInHierarchy && g.tag == "MainCamera")
@@ -64,12 +56,11 @@ namespace UnityEngine
     public class Material : Object
     {
         private Dictionary<string, Vector4> vectors = new Dictionary<string, Vector4>();
-        private Dictionary<string, float> floats = new Dictionary<string, float>();
 
         public Vector4 GetVector(string name) => vectors.TryGetValue(name, out var v) ? v : default;
         public void SetVector(string name, Vector4 value) => vectors[name] = value;
-        public float GetFloat(string name) => floats.TryGetValue(name, out var v) ? v : 0f;
-        public void SetFloat(string name, float value) => floats[name] = value;
+        /// <summary>No material asset stands behind it, so a float property reads as unset.</summary>
+        public float GetFloat(string name) => 0f;
     }
 
     public class Renderer : Component
@@ -87,12 +78,10 @@ namespace UnityEngine
         public float startSize { get; set; } = 1f;
         public float startSpeed { get; set; } = 5f;
         public float startLifetime { get; set; } = 5f;
-        public bool isPlaying { get; private set; } = true;
-        public int particleCount { get; private set; }
         public EmissionModule emission => new EmissionModule(this);
 
-        public void Clear() => particleCount = 0;
-        public void Play() => isPlaying = true;
+        public void Clear() { }
+        public void Play() { }
 
         public struct EmissionModule
         {

@@ -160,7 +160,7 @@ namespace UnityEngine
                     else
                     {
                         if (mb.awoken && mb.enabled) Call(mb, "OnDisable");
-                        StopCoroutines(mb, c => true);
+                        StopCoroutines(mb);
                     }
                 }
         }
@@ -182,7 +182,7 @@ namespace UnityEngine
                 foreach (var mb in g.components.OfType<MonoBehaviour>())
                 {
                     RemoveRef(behaviours, mb);
-                    StopCoroutines(mb, c => true);
+                    StopCoroutines(mb);
                 }
             }
             root.transform.SetParent(null, true);
@@ -227,16 +227,16 @@ namespace UnityEngine
         internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
         {
             if (routine == null || mb.destroyed || !mb.owner.activeInHierarchy || mb.owner.isAsset) return null;
-            var c = new Coroutine { owner = mb, routine = routine };
+            var c = new Coroutine { owner = mb };
             c.stack.Push(routine);
             coroutines.Add(c);
             Advance(c);
             return c;
         }
 
-        internal static void StopCoroutines(MonoBehaviour mb, Func<Coroutine, bool> which)
+        internal static void StopCoroutines(MonoBehaviour mb)
         {
-            foreach (var c in coroutines.Where(c => c.owner == mb && which(c))) c.done = true;
+            foreach (var c in coroutines.Where(c => c.owner == mb)) c.done = true;
         }
 
         private static void Advance(Coroutine c)
@@ -328,7 +328,7 @@ namespace UnityEngine
             if (c is MonoBehaviour mb)
             {
                 RemoveRef(behaviours, mb);
-                StopCoroutines(mb, x => true);
+                StopCoroutines(mb);
             }
         }
 
@@ -511,10 +511,10 @@ namespace UnityEngine
         public static Color ambientSkyColor { get; set; } = Color.black;
     }
 
+    /// <summary>Nothing is drawn, so a rectangle keeps nothing.</summary>
     public struct Rect
     {
-        public float x, y, width, height;
-        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+        public Rect(float x, float y, float width, float height) { }
     }
 
     public static class GUI

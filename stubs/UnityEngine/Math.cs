@@ -34,16 +34,16 @@ namespace UnityEngine
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
         public Vector3(float x, float y) : this(x, y, 0) { }
         public static Vector3 zero => new Vector3(0, 0, 0);
-        public static Vector3 one => new Vector3(1, 1, 1);
+        internal static Vector3 one => new Vector3(1, 1, 1);
         public static Vector3 up => new Vector3(0, 1, 0);
-        public static Vector3 right => new Vector3(1, 0, 0);
-        public static Vector3 forward => new Vector3(0, 0, 1);
+        internal static Vector3 right => new Vector3(1, 0, 0);
+        internal static Vector3 forward => new Vector3(0, 0, 1);
         public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
         public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
         public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
-        public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
-        public static Vector3 Cross(Vector3 a, Vector3 b) => new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
-        public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
+        internal static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
+        internal static Vector3 Cross(Vector3 a, Vector3 b) => new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
+        internal static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3 operator -(Vector3 a) => new Vector3(-a.x, -a.y, -a.z);
@@ -67,11 +67,11 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x, y, z, w;
+        internal float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
-        public static Quaternion AngleAxis(float angle, Vector3 axis)
+        internal static Quaternion AngleAxis(float angle, Vector3 axis)
         {
             var n = axis.normalized;
             double h = angle * Mathf.Deg2Rad / 2;
@@ -85,7 +85,7 @@ namespace UnityEngine
 
         public static Quaternion Euler(Vector3 e) => Euler(e.x, e.y, e.z);
 
-        public static Quaternion Inverse(Quaternion q)
+        internal static Quaternion Inverse(Quaternion q)
         {
             float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
             return n > 0 ? new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n) : identity;
@@ -97,7 +97,7 @@ namespace UnityEngine
             return n > 1e-6f ? new Quaternion(x / n, y / n, z / n, w / n) : identity;
         }
 
-        public static Quaternion LookRotation(Vector3 forward, Vector3 up)
+        internal static Quaternion LookRotation(Vector3 forward, Vector3 up)
         {
             var f = forward.normalized;
             var r = Vector3.Cross(up, f).normalized;
@@ -129,7 +129,7 @@ namespace UnityEngine
             return q.Normalized();
         }
 
-        public Vector3 eulerAngles
+        internal Vector3 eulerAngles
         {
             get
             {
@@ -171,7 +171,7 @@ namespace UnityEngine
 
     public struct Color
     {
-        public float r, g, b, a;
+        internal float r, g, b, a;
         public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
         public static Color red => new Color(1, 0, 0);
         public static Color green => new Color(0, 1, 0);
@@ -187,11 +187,11 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public const float Deg2Rad = (float)(Math.PI / 180);
+        internal const float Deg2Rad = (float)(Math.PI / 180);
         public const float Rad2Deg = (float)(180 / Math.PI);
         public static float Min(float a, float b) => a < b ? a : b;
         public static int Min(int a, int b) => a < b ? a : b;
-        public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
+        internal static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
         public static float Repeat(float t, float length) => Clamp(t - (float)Math.Floor(t / length) * length, 0, length);
         public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp(t, 0, 1);
         public static float Atan2(float y, float x) => (float)Math.Atan2(y, x);

@@ -72,7 +72,7 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public string tag { get; set; } = "Untagged";
         public bool activeSelf => active;
-        public bool activeInHierarchy => active && (transformComponent.parent == null || transformComponent.parent.gameObject.activeInHierarchy);
+        internal bool activeInHierarchy => active && (transformComponent.parent == null || transformComponent.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
         {
@@ -97,12 +97,12 @@ namespace UnityEngine
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
 
-        public T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+        internal T GetComponentInChildren<T>(bool includeInactive = false) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
 
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) =>
+        internal T[] GetComponentsInChildren<T>(bool includeInactive = false) =>
             Engine.Tree(this).Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().ToArray();
 
-        public T GetComponentInParent<T>()
+        internal T GetComponentInParent<T>()
         {
             for (Transform t = transform; t != null; t = t.parent)
             {
@@ -135,13 +135,12 @@ namespace UnityEngine
 
         public GameObject gameObject => owner;
         public Transform transform => owner.transformComponent;
-        public string tag { get { return owner.tag; } set { owner.tag = value; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
 
         public T GetComponent<T>() => owner.GetComponent<T>();
         public T GetComponentInChildren<T>(bool includeInactive = false) => owner.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => owner.GetComponentsInChildren<T>(includeInactive);
-        public T GetComponentInParent<T>() => owner.GetComponentInParent<T>();
+        internal T GetComponentInParent<T>() => owner.GetComponentInParent<T>();
         public bool CompareTag(string tag) => owner.tag == tag;
         public void SendMessage(string methodName, object value = null) => owner.SendMessage(methodName, value);
     }
@@ -161,7 +160,7 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled => isEnabled && owner.activeInHierarchy;
+        internal bool isActiveAndEnabled => isEnabled && owner.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
@@ -170,25 +169,18 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
-        public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutines(this, c => c.routine == routine);
-
-        public void StopCoroutine(Coroutine routine) => Engine.StopCoroutines(this, c => c == routine);
-
-        public void StopAllCoroutines() => Engine.StopCoroutines(this, c => true);
+        public void StopAllCoroutines() => Engine.StopCoroutines(this);
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal MonoBehaviour owner;
-        internal IEnumerator routine;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal bool done;
         internal int readyFrame;

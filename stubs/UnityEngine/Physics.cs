@@ -12,21 +12,19 @@ namespace UnityEngine
 
     public struct Ray
     {
-        public Vector3 origin, direction;
-        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
+        internal Vector3 origin, direction;
+        internal Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
     }
 
     public struct RaycastHit
     {
-        public Collider collider { get; internal set; }
-        public float distance { get; internal set; }
+        internal Collider collider { get; set; }
         public Transform transform => collider?.transform;
     }
 
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
         public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
 
         internal Vector3 Center(Vector3 center) => transform.TransformPoint(center);
@@ -40,23 +38,23 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        public Vector3 center { get; set; }
-        public Vector3 size { get; set; } = Vector3.one;
+        internal Vector3 center { get; set; }
+        internal Vector3 size { get; set; } = Vector3.one;
         internal override (Vector3, Vector3) Box() => (Center(center), Extents(size));
     }
 
     public class SphereCollider : Collider
     {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
+        internal Vector3 center { get; set; }
+        internal float radius { get; set; } = 0.5f;
         internal override (Vector3, Vector3) Box() => (Center(center), Extents(Vector3.one * radius * 2));
     }
 
     public class CapsuleCollider : Collider
     {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2f;
+        internal Vector3 center { get; set; }
+        internal float radius { get; set; } = 0.5f;
+        internal float height { get; set; } = 2f;
         internal override (Vector3, Vector3) Box() => (Center(center), Extents(new Vector3(radius * 2, Math.Max(height, radius * 2), radius * 2)));
     }
 
@@ -66,15 +64,13 @@ namespace UnityEngine
         public Collision(GameObject other) { gameObject = other; }
 
         public GameObject gameObject { get; }
-        public Collider collider => gameObject.GetComponent<Collider>();
-        public Transform transform => gameObject.transform;
     }
 
     public class Rigidbody : Component
     {
         public bool isKinematic { get; set; }
         public Vector3 velocity { get; set; }
-        public float mass { get; set; } = 1f;
+        internal float mass { get; set; } = 1f;
 
         public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius, float upwardsModifier = 0f, ForceMode mode = ForceMode.Force)
         {
@@ -105,7 +101,7 @@ namespace UnityEngine
                 if (d >= 0 && d <= best)
                 {
                     best = d;
-                    hitInfo = new RaycastHit { collider = c, distance = d };
+                    hitInfo = new RaycastHit { collider = c };
                 }
             }
             return hitInfo.collider != null;

@@ -14,7 +14,8 @@ namespace UnityEngine
         public static string FilePath => Environment.GetEnvironmentVariable("PLAYERPREFS_FILE") is string p && p.Length > 0 ? p
             : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "UnityStandIn", "playerprefs.json");
 
-        private static Dictionary<string, string> Read() => File.Exists(FilePath)
+        /// <summary>A missing or empty file holds no keys, as on a new device.</summary>
+        private static Dictionary<string, string> Read() => File.Exists(FilePath) && new FileInfo(FilePath).Length > 0
             ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath))
             : new Dictionary<string, string>();
 
@@ -30,14 +31,7 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value) => Set(key, "i" + value.ToString(CultureInfo.InvariantCulture));
         public static int GetInt(string key, int defaultValue = 0) => Get(key, 'i') is string v ? int.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
-        public static void SetFloat(string key, float value) => Set(key, "f" + value.ToString("R", CultureInfo.InvariantCulture));
-        public static float GetFloat(string key, float defaultValue = 0f) => Get(key, 'f') is string v ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
         public static void SetString(string key, string value) => Set(key, "s" + value);
         public static string GetString(string key, string defaultValue = "") => Get(key, 's') ?? defaultValue;
-        public static bool HasKey(string key) => Read().ContainsKey(key);
-        public static void DeleteAll() => File.Delete(FilePath);
-
-        /// <summary>Every Set is written to the file at once, so there is nothing left to write.</summary>
-        public static void Save() { }
     }
 }

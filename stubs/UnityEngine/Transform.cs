@@ -1,13 +1,12 @@
 // Stand-in for the Unity engine's Transform and RectTransform: parent and child order, local and world
 // position, rotation and scale, and the moves the scripts make (Rotate, Translate, LookAt).
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public enum Space { World, Self }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal readonly List<Transform> children = new List<Transform>();
         private Transform parentTransform;
@@ -18,16 +17,7 @@ namespace UnityEngine
         public Quaternion localRotation { get { return localRot; } set { localRot = value.Normalized(); } }
 
         public Transform parent { get { return parentTransform; } set { SetParent(value, true); } }
-        public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
-        public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
-
-        public Transform Find(string name)
-        {
-            foreach (var child in children)
-                if (child.name == name) return child;
-            return null;
-        }
 
         public void SetParent(Transform newParent, bool worldPositionStays = true)
         {
@@ -44,7 +34,7 @@ namespace UnityEngine
             }
         }
 
-        public Vector3 lossyScale => parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
+        internal Vector3 lossyScale => parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
 
         public Vector3 position
         {
@@ -59,18 +49,17 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 up => rotation * Vector3.up;
-        public Vector3 right => rotation * Vector3.right;
+        internal Vector3 right => rotation * Vector3.right;
 
-        public Vector3 TransformPoint(Vector3 point)
+        internal Vector3 TransformPoint(Vector3 point)
         {
             var p = localPosition + localRot * Vector3.Scale(localScale, point);
             return parentTransform == null ? p : parentTransform.TransformPoint(p);
         }
 
-        public Vector3 InverseTransformPoint(Vector3 point)
+        internal Vector3 InverseTransformPoint(Vector3 point)
         {
             var p = parentTransform == null ? point : parentTransform.InverseTransformPoint(point);
             var q = Quaternion.Inverse(localRot) * (p - localPosition);

@@ -19,8 +19,6 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.UI
 {
-    public class Sprite : Object { }
-
     public class Graphic : Behaviour
     {
         public Color color { get; set; } = Color.white;
@@ -30,7 +28,6 @@ namespace UnityEngine.UI
     public class Image : Graphic
     {
         public float fillAmount { get; set; } = 1f;
-        public Sprite sprite { get; set; }
     }
 
     public class Text : Graphic
@@ -41,7 +38,6 @@ namespace UnityEngine.UI
     public class Selectable : Behaviour
     {
         private Image targetImage;
-        public bool interactable { get; set; } = true;
         public Image image { get { return targetImage ?? GetComponent<Image>(); } set { targetImage = value; } }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for the admob ad service that AdManager calls. No ad is fetched or shown: it keeps the ids it
+// Stand-in for the admob ad service that AdManager calls. No ad is fetched or shown: it keeps the video id it
 // is given, a loaded interstitial is ready until it is shown, and it counts what it showed.
 namespace admob
 {
@@ -9,13 +9,11 @@ namespace admob
 
         public static Admob Instance() => instance ?? (instance = new Admob());
 
-        public string bannerId { get; private set; }
         public string videoId { get; private set; }
         public int interstitialsShown { get; private set; }
 
         public void initAdmob(string bannerId, string videoId)
         {
-            this.bannerId = bannerId;
             this.videoId = videoId;
         }
 

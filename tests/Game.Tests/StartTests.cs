@@ -8,6 +8,7 @@ public class StartTests : GameTest
     [Fact]
     public void TheStartRunsTheSceneShowsTheHudAndSavesThePlayer()
     {
+        File.WriteAllText(prefsFile, ""); // a new device: the PlayerPrefs file is there and empty
         var output = new StringWriter();
         var console = Console.Out;
         Console.SetOut(output);
