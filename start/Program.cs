@@ -1,6 +1,7 @@
 // The start: does the engine's part of setting the main scene going. It builds the scene's core from the
 // game's own classes, wires their inspector fields as the scene would, runs the engine stand-in's frame
-// loop, prints the HUD once a simulated minute and saves the game at the end.
+// loop, prints the HUD once a simulated minute and saves the game at the end. A run continues the save in
+// the PlayerPrefs file when there is one.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -14,6 +15,11 @@ public static class Program
     {
         float seconds = args.Length > 0 ? float.Parse(args[0], CultureInfo.InvariantCulture) : 600f;
         Scene scene = Scene.Build();
+        if (PlayerPrefs.GetInt("ObjectCount") > 0)
+        {
+            Engine.Step(0.02f); // the scene's saveables register in their Start and are the ones replaced
+            SaveGameManager.Instance.Load();
+        }
         for (float t = 0; t < seconds; t += 60f)
         {
             Engine.Run(Math.Min(60f, seconds - t));
@@ -24,7 +30,7 @@ public static class Program
     }
 }
 
-/// <summary>The main scene's core: what the scene file would hold, built in code.</summary>
+/// <summary>The main scene's core: what the scene file would hold, built in code, and the prefabs a load needs.</summary>
 public class Scene
 {
     public GameObject Player, Sun;
@@ -36,17 +42,15 @@ public class Scene
         var scene = new Scene();
         new GameObject("SaveGameManager").AddComponent<SaveGameManager>();
 
-        scene.Player = Tagged("Player", "Player");
-        SetObjectType(scene.Player.AddComponent<PlayerInfo>(), "Player");
-        scene.Player.AddComponent<HelliSteuerung>();
-        scene.Player.AddComponent<HelliSteuerung2>().enabled = false;
-        scene.Player.AddComponent<Animator>();
-        scene.Player.AddComponent<CapsuleCollider>();
+        scene.Player = MakePlayer();
+        Resources.Add("Player", MakePlayer());
 
         var mainCamera = Tagged("Main Camera", "MainCamera");
         mainCamera.AddComponent<Camera>();
         mainCamera.AddComponent<CamFollow>();
-        new GameObject("Cam2").AddComponent<Camera>().enabled = false;
+        var cam2 = new GameObject("Cam2");
+        cam2.AddComponent<Camera>().enabled = false;
+        cam2.AddComponent<CamFollow>();
 
         scene.Sun = Tagged("Sonne", "Sonne");
         scene.Sun.AddComponent<Animator>();
@@ -57,8 +61,8 @@ public class Scene
         sonne.Muttertag = new GameObject("Muttertag");
         sonne.Mutternacht = new GameObject("Mutternacht");
 
-        var kristalle = Tagged("KristallManager", "KristallManager");
-        SetObjectType(kristalle.AddComponent<KristallSteinBlau>(), "KristallManager");
+        MakeKristallManager();
+        Resources.Add("KristallManager", MakeKristallManager());
 
         var gameOver = Tagged("GameOver", "GameOver");
         var panel = new GameObject("GameOverPanel");
@@ -88,6 +92,25 @@ public class Scene
             .Select(f => f.Name.Replace("text", "") + ((Text)f.GetValue(Texts)).text));
         string daytime = Sun.GetComponent<Sonne>().Tag.activeSelf ? "day" : "night";
         return "t=" + Time.time.ToString("F0", CultureInfo.InvariantCulture) + "s " + daytime + " | " + bars + " | " + texts;
+    }
+
+    /// <summary>The Player: PlayerInfo, both steering scripts, Animator and collider.</summary>
+    public static GameObject MakePlayer()
+    {
+        var player = Tagged("Player", "Player");
+        SetObjectType(player.AddComponent<PlayerInfo>(), "Player");
+        player.AddComponent<HelliSteuerung>();
+        player.AddComponent<HelliSteuerung2>().enabled = false;
+        player.AddComponent<Animator>();
+        player.AddComponent<CapsuleCollider>();
+        return player;
+    }
+
+    private static GameObject MakeKristallManager()
+    {
+        var kristalle = Tagged("KristallManager", "KristallManager");
+        SetObjectType(kristalle.AddComponent<KristallSteinBlau>(), "KristallManager");
+        return kristalle;
     }
 
     private static GameObject Tagged(string name, string tag) => new GameObject(name) { tag = tag };

@@ -27,17 +27,24 @@ public abstract class GameTest : IDisposable
         return go;
     }
 
-    /// <summary>The Player as the scene has it: PlayerInfo, both steerings, Animator and collider.</summary>
-    protected static PlayerInfo MakePlayer()
+    /// <summary>The Player as the start builds it: PlayerInfo, both steerings, Animator and collider.</summary>
+    protected static PlayerInfo MakePlayer() => Scene.MakePlayer().GetComponent<PlayerInfo>();
+
+    /// <summary>Runs the start for the given simulated seconds and returns the lines it printed.</summary>
+    protected static string[] RunTheStart(string seconds)
     {
-        var player = Make("Player", "Player");
-        var info = player.AddComponent<PlayerInfo>();
-        Scene.SetObjectType(info, "Player");
-        player.AddComponent<HelliSteuerung>();
-        player.AddComponent<HelliSteuerung2>().enabled = false;
-        player.AddComponent<Animator>();
-        player.AddComponent<CapsuleCollider>();
-        return info;
+        var output = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(output);
+        try
+        {
+            Program.Main(new[] { seconds });
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
     }
 
     /// <summary>Sets a script's private inspector field, as the scene file would.</summary>

@@ -88,26 +88,19 @@ public class SaveLoadTests : GameTest
     public void ASaveFromOneRunOfTheStartIsLoadedByTheNext()
     {
         var first = Scene.Build();
-        var info = first.Player.GetComponent<PlayerInfo>();
-        info.Gold = 12;
-        info.Wasser = 80.5f;
+        first.Player.GetComponent<PlayerInfo>().Holz = 12;
         first.Player.transform.position = new Vector3(81.5f, 0, 149);
+        GameObject.FindWithTag("KristallManager").GetComponent<KristallSteinBlau>().BlauKristall = 3;
         Engine.Run(1);
         SaveGameManager.Instance.Save(); // as the start does at its end
 
         Engine.Reset(); // the next run: a new scene, the same PlayerPrefs file
-        var next = Scene.Build();
-        Resources.Add("Player", MakePlayer().gameObject);
-        var kristalle = Saveable<KristallSteinBlau>("KristallManager");
-        kristalle.gameObject.tag = "KristallManager";
-        Resources.Add("KristallManager", kristalle.gameObject);
-        Engine.Step(0.02f);
-        SaveGameManager.Instance.Load();
-        Engine.Run(0.1f);
+        string hud = RunTheStart("60")[0];
 
-        var loaded = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        Assert.Equal((12f, 80.5f), (loaded.Gold, loaded.Wasser));
+        Assert.Contains("Holz 12 ", hud);
+        Assert.Contains("KristallBlau 3 ", hud);
+        var loaded = GameObject.FindWithTag("Player");
         Assert.Equal(new Vector3(81.5f, 0, 149), loaded.transform.position);
-        Assert.Equal(0.4025f, next.Needs.WasserGui.fillAmount, 4); // the HUD follows the loaded player
+        Assert.NotNull(loaded.GetComponent<HelliSteuerung2>()); // the start's own Player prefab
     }
 }

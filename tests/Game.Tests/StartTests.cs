@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -9,19 +8,7 @@ public class StartTests : GameTest
     public void TheStartRunsTheSceneShowsTheHudAndSavesThePlayer()
     {
         File.WriteAllText(prefsFile, ""); // a new device: the PlayerPrefs file is there and empty
-        var output = new StringWriter();
-        var console = Console.Out;
-        Console.SetOut(output);
-        try
-        {
-            Program.Main(new[] { "120" });
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-
-        string[] lines = output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
+        string[] lines = RunTheStart("120");
         Assert.Equal(3, lines.Length);
         Assert.StartsWith("t=60s day | health 100 %", lines[0]);
         Assert.Contains("Holz 0", lines[1]);

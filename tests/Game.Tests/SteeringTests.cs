@@ -1,32 +1,19 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.UI;
 using Xunit;
 
 public class SteeringTests : GameTest
 {
-    /// <summary>The on-screen stick as the scene has it: background Image at the screen's origin, knob Image, sound.</summary>
-    private static VirtualJoystick MakeJoystick()
-    {
-        var stick = Make("VirtualJoystick", "VirtualJoystick");
-        stick.AddComponent<Image>();
-        Make("Knob", parent: stick.transform).AddComponent<Image>();
-        var joystick = stick.AddComponent<VirtualJoystick>();
-        joystick.SoundEffect = Make("JoystickSound").AddComponent<AudioSource>();
-        return joystick;
-    }
-
-    // On the 100x100 background, (0, 50) is its right edge at half height: the stick full right.
+    // On the start's 100x100 stick background at the screen's origin, (0, 50) is its right edge at half
+    // height: the stick full right.
     private static PointerEventData RightEdge => new PointerEventData(null) { position = new Vector2(0, 50) };
 
     [Fact]
     public void JoystickTurnsAndWalksThePlayerAndTheCameraFollows()
     {
-        var player = MakePlayer();
-        var joystick = MakeJoystick();
-        var cam = Make("Main Camera", "MainCamera");
-        cam.AddComponent<Camera>();
-        cam.AddComponent<CamFollow>();
+        var player = Scene.Build().Player;
+        var joystick = GameObject.FindWithTag("VirtualJoystick").GetComponent<VirtualJoystick>();
+        var cam = GameObject.Find("Main Camera");
         Engine.Step(0.02f);
 
         Input.SetMouseButton(0, true); // the touch holding the stick
@@ -48,13 +35,12 @@ public class SteeringTests : GameTest
     }
 
     [Fact]
-    public void CameraButtonsSwapCamerasAndSteerings()
+    public void CameraButtonsSwapCamerasAndSteeringsAndCam2Follows()
     {
-        var player = MakePlayer();
-        var joystick = MakeJoystick();
-        var main = Make("Main Camera", "MainCamera").AddComponent<Camera>();
-        var cam2 = Make("Cam2").AddComponent<Camera>();
-        cam2.enabled = false;
+        var player = Scene.Build().Player;
+        var joystick = GameObject.FindWithTag("VirtualJoystick").GetComponent<VirtualJoystick>();
+        var main = GameObject.Find("Main Camera").GetComponent<Camera>();
+        var cam2 = GameObject.Find("Cam2").GetComponent<Camera>();
         var buttons = Make("CamButtons");
         Engine.Step(0.02f);
 
@@ -65,6 +51,7 @@ public class SteeringTests : GameTest
         joystick.OnPointerDown(RightEdge);
         Engine.Run(1);
         Assert.Equal(3.5f, player.transform.position.x, 3); // one steering walks it, not two
+        Assert.True(cam2.transform.position == player.transform.position + new Vector3(0, -10, -10));
 
         buttons.AddComponent<Cam1>().ClickCam1();
         Assert.True(main.enabled && player.GetComponent<HelliSteuerung>().enabled);
