@@ -1,25 +1,14 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class NeedsTests : GameTest
 {
-    /// <summary>The HUD as the scene has it: every bar, sign and text of Bedurfnisse, and the GameOver panel.</summary>
-    private static Bedurfnisse MakeHud()
-    {
-        var hud = Make("HUD").AddComponent<Bedurfnisse>();
-        foreach (var f in typeof(Bedurfnisse).GetFields())
-            f.SetValue(hud, f.FieldType == typeof(GameObject) ? Make(f.Name) : (object)Make(f.Name).AddComponent(f.FieldType));
-        hud.GameOver = Make("GameOverPanel", parent: Make("GameOver", "GameOver").transform);
-        hud.GameOver.SetActive(false);
-        return hud;
-    }
-
     [Fact]
     public void BarsShowTheNeedsAndThirstDrainsHealth()
     {
-        var player = MakePlayer();
-        var hud = MakeHud();
+        var scene = Scene.Build();
+        var player = scene.Player.GetComponent<PlayerInfo>();
+        var hud = scene.Needs;
         player.Wasser = 0;
         player.Essen = 300;
         player.WC = 50;
@@ -47,8 +36,9 @@ public class NeedsTests : GameTest
     [Fact]
     public void DyingOfThirstStopsThePlayerAndShowsGameOver()
     {
-        var player = MakePlayer();
-        var hud = MakeHud();
+        var scene = Scene.Build();
+        var player = scene.Player.GetComponent<PlayerInfo>();
+        var hud = scene.Needs;
         player.Wasser = 0;
         player.Health = 1;
         player.Holz = 12;
@@ -82,12 +72,12 @@ public class NeedsTests : GameTest
     [Fact]
     public void ResourceTextsShowTheCounts()
     {
-        var player = MakePlayer();
+        var scene = Scene.Build();
+        var player = scene.Player.GetComponent<PlayerInfo>();
         player.Holz = 12;
         player.Gold = 3;
-        Make("KristallManager", "KristallManager").AddComponent<KristallSteinBlau>().LilaKristall = 4;
-        var texts = Make("HUD").AddComponent<BilderTextManager>();
-        foreach (var f in typeof(BilderTextManager).GetFields()) f.SetValue(texts, Make(f.Name).AddComponent<Text>());
+        GameObject.FindWithTag("KristallManager").GetComponent<KristallSteinBlau>().LilaKristall = 4;
+        var texts = scene.Texts;
 
         Engine.Step(0.02f);
         Assert.Equal(" 12", texts.Holztext.text);
