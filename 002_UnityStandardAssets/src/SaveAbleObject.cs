@@ -19,10 +19,10 @@ public abstract class SaveAbleObject : MonoBehaviour
 
     public virtual void Save(int id)
     {
-        // The key is the list index, and fields are joined with '_'. Example value: "Tisch_(1.0,
-        // 0.0, 2.5)_(1.0, 1.0, 1.0)_(0.0, 0.0, 0.0, 1.0)_" when saveStats is empty. Any '_' inside
-        // saveStats splits it into further fields.
-        PlayerPrefs.SetString(id.ToString(),objectType + "_" + transform.position + "_" + transform.localScale + "_" + transform.localRotation + "_" + saveStats);
+        // The key is the list index, and fields are joined with '_'. Example value: "Tisch_(1.00000,
+        // 0.00000, 2.50000)_(1.00000, 1.00000, 1.00000)_(0.00000, 0.00000, 0.00000, 1.00000)_" when
+        // saveStats is empty. Any '_' inside saveStats splits it into further fields.
+        PlayerPrefs.SetString(id.ToString(),objectType + "_" + transform.position.ToString("F5") + "_" + transform.localScale.ToString("F5") + "_" + transform.localRotation.ToString("F5") + "_" + saveStats);
     }
 
     /// <summary>
@@ -31,7 +31,7 @@ public abstract class SaveAbleObject : MonoBehaviour
     /// </summary>
     public virtual void Load(string[] values)
     {
-        transform.localPosition = SaveGameManager.Instance.StringToVector(values[1]);
+        transform.position = SaveGameManager.Instance.StringToVector(values[1]);
         transform.localScale = SaveGameManager.Instance.StringToVector(values[2]);
         transform.localRotation = SaveGameManager.Instance.StringToQuaternion(values[3]);
 

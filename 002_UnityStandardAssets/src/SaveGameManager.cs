@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -400,9 +401,9 @@ public class SaveGameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Parses the text from Vector3.ToString. "(1.0, 2.0, 3.0)" becomes "1.0,2.0,3.0" and then x=1,
-    /// y=2, z=3. Fewer than three parts throws IndexOutOfRange, and non-numeric parts throw
-    /// FormatException.
+    /// Parses the text from Vector3.ToString, which writes '.' as the decimal point in any culture.
+    /// "(1.0, 2.0, 3.0)" becomes "1.0,2.0,3.0" and then x=1, y=2, z=3. Fewer than three parts throws
+    /// IndexOutOfRange, and non-numeric parts throw FormatException.
     /// </summary>
     public Vector3 StringToVector(string value)
 	{
@@ -411,7 +412,7 @@ public class SaveGameManager : MonoBehaviour
 		value = value.Trim(new char[] { '(', ')' });
 		value = value.Replace(" ", string.Empty);
 		string[] parts = value.Split(',');
-		return new Vector3(float.Parse(parts[0]), float.Parse(parts[1]), float.Parse(parts[2]));
+		return new Vector3(float.Parse(parts[0], CultureInfo.InvariantCulture), float.Parse(parts[1], CultureInfo.InvariantCulture), float.Parse(parts[2], CultureInfo.InvariantCulture));
 	}
 
 	/// <summary>
@@ -423,6 +424,6 @@ public class SaveGameManager : MonoBehaviour
 		value = value.Trim(new char[] { '(', ')' });
 		value = value.Replace(" ", string.Empty);
 		string[] parts = value.Split(',');
-		return new Quaternion(float.Parse(parts[0]), float.Parse(parts[1]), float.Parse(parts[2]), float.Parse(parts[3]));
+		return new Quaternion(float.Parse(parts[0], CultureInfo.InvariantCulture), float.Parse(parts[1], CultureInfo.InvariantCulture), float.Parse(parts[2], CultureInfo.InvariantCulture), float.Parse(parts[3], CultureInfo.InvariantCulture));
 	}
 }

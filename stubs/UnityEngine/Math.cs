@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's maths types: Vector2, Vector3, Vector4, Quaternion, Color, Mathf and
-// Random, with Unity's conventions (Euler angles applied Z, X, then Y; ToString with one decimal, invariant
-// culture, as the save format reads it back).
+// Random, with Unity's conventions (Euler angles applied Z, X, then Y; ToString with one decimal or the
+// format given, invariant culture, as the save format reads it back).
 using System;
 using System.Globalization;
 
@@ -25,7 +25,7 @@ namespace UnityEngine
         public override bool Equals(object o) => o is Vector2 v && x == v.x && y == v.y;
         public override int GetHashCode() => HashCode.Combine(x, y);
         public override string ToString() => "(" + F(x) + ", " + F(y) + ")";
-        internal static string F(float v) => v.ToString("F1", CultureInfo.InvariantCulture);
+        internal static string F(float v, string format = "F1") => v.ToString(format, CultureInfo.InvariantCulture);
     }
 
     public struct Vector3
@@ -54,7 +54,8 @@ namespace UnityEngine
         public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
         public override bool Equals(object o) => o is Vector3 v && x == v.x && y == v.y && z == v.z;
         public override int GetHashCode() => HashCode.Combine(x, y, z);
-        public override string ToString() => "(" + Vector2.F(x) + ", " + Vector2.F(y) + ", " + Vector2.F(z) + ")";
+        public override string ToString() => ToString("F1");
+        public string ToString(string format) => "(" + Vector2.F(x, format) + ", " + Vector2.F(y, format) + ", " + Vector2.F(z, format) + ")";
     }
 
     public struct Vector4
@@ -166,7 +167,8 @@ namespace UnityEngine
             return v + q.w * t + Vector3.Cross(u, t);
         }
 
-        public override string ToString() => "(" + Vector2.F(x) + ", " + Vector2.F(y) + ", " + Vector2.F(z) + ", " + Vector2.F(w) + ")";
+        public override string ToString() => ToString("F1");
+        public string ToString(string format) => "(" + Vector2.F(x, format) + ", " + Vector2.F(y, format) + ", " + Vector2.F(z, format) + ", " + Vector2.F(w, format) + ")";
     }
 
     public struct Color

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -57,6 +58,34 @@ public class SaveLoadTests : GameTest
         Assert.Equal(90f, tisch.transform.eulerAngles.y, 3);
         Assert.Equal(37.5f, tisch.Health);
         Assert.Equal(2, SaveGameManager.Instance.SaveableObjects.Count); // the rebuilt objects registered in Start
+    }
+
+    [Fact]
+    public void ATableComesBackWhereItStoodUnderACultureWithADecimalComma()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            SceneForLoad();
+            var table = Saveable<SpecificObject>("Tisch");
+            table.transform.position = new Vector3(3.25f, 0.5f, -12.75f);
+            table.transform.rotation = Quaternion.Euler(0, 33, 0);
+            Engine.Step(0.02f);
+            SaveGameManager.Instance.Save();
+
+            AddPrefabs();
+            SaveGameManager.Instance.Load();
+            Engine.Step(0.02f);
+
+            var tisch = Object.FindObjectOfType<SpecificObject>();
+            Assert.Equal(new Vector3(3.25f, 0.5f, -12.75f), tisch.transform.position);
+            Assert.Equal(33f, tisch.transform.eulerAngles.y, 2);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]

@@ -14,6 +14,6 @@ public class StartTests : GameTest
         Assert.Contains("Holz 0", lines[1]);
         Assert.Contains(prefsFile, lines[2]);
         Assert.Equal(2, PlayerPrefs.GetInt("ObjectCount"));
-        Assert.StartsWith("Player_(0.0, 0.0, 0.0)_", PlayerPrefs.GetString("0"));
+        Assert.StartsWith("Player_(0.00000, 0.00000, 0.00000)_", PlayerPrefs.GetString("0"));
     }
 }
