@@ -18,6 +18,7 @@ public class EnemyInfo : SaveAbleObject {
     public GameObject ZBlitz;
     public GameObject Blitzparticel;
     public float Health = 50;
+    bool dead;
 
     /// <summary>
     /// Shortly after a hit, spawns one of four blood effects; Number runs 1 to 10, so 6 of 10 hits
@@ -63,10 +64,13 @@ public class EnemyInfo : SaveAbleObject {
 
     
     /// <summary>
-    /// Counts the kill, spawns one of 15 equally likely drops, then removes the enemy.
+    /// Counts the kill, spawns one of 15 equally likely drops, then removes the enemy. Contacts
+    /// before the removal at the end of the frame call this again; only the first call counts.
     /// </summary>
     void Death()
     {
+        if (dead) return;
+        dead = true;
         PlayerInfo Player = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         Player.Kills = Player.Kills + 1;
 

@@ -12,6 +12,7 @@ public class LaborEnemyInfo : MonoBehaviour
     public int Number;
 
     [HideInInspector] public float Health = 50f;
+    bool dead;
 
     public GameObject HumanRest02;
     public GameObject ZSpinne;
@@ -46,11 +47,12 @@ public class LaborEnemyInfo : MonoBehaviour
         }
     }
     /// <summary>
-    /// Death can be triggered several times if more damage arrives before the object is gone, and
-    /// each call starts another loot roll.
+    /// More damage can arrive before the object is gone; only the first call starts the loot roll.
     /// </summary>
     void Death()
     {
+        if (dead) return;
+        dead = true;
         StartCoroutine(Selten());
     }
     /// <summary>

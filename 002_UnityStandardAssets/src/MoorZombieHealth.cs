@@ -9,6 +9,7 @@ using UnityEngine;
  public class MoorZombieHealth : SaveAbleObject {
 
     public float Health = 50;
+    bool dead;
     public int Number;
     public GameObject rest;
     public GameObject rest2;
@@ -117,12 +118,14 @@ using UnityEngine;
     }
 
     /// <summary>
-    /// Hides child 0 as the visible body. Every hit at or below 0 calls this again, adding another
-    /// kill.
+    /// Hides child 0 as the visible body. Hits at or below 0 during the removal delay call this
+    /// again; only the first counts the kill.
     /// </summary>
     void Death()
 
 	{
+            if (dead) return;
+            dead = true;
             GameObject skin = transform.GetChild(0).gameObject;
             skin.SetActive(false);
 

@@ -13,13 +13,16 @@ public class RabenHealth : MonoBehaviour
     public GameObject RabenRest;
 
     public float Health = 50;
+    bool dead;
 
     /// <summary>
     /// On death, spawns blood and the raven remains at the current pose, then destroys the raven a
-    /// moment later.
+    /// moment later. Lethal hits after the first end here at once.
     /// </summary>
     IEnumerator Time()
     {
+        if (dead) yield break;
+        dead = true;
         yield return new WaitForSeconds(0.01f);
         Instantiate(Resources.Load("Blood3") as GameObject, transform.position, transform.rotation);
 

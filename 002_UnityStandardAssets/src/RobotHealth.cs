@@ -10,10 +10,14 @@ public class RobotHealth : SaveAbleObject
 {
     public float Health = 50f;
     int Number;
+    bool dead;
     public GameObject Blitzparticel;
 
     void Death()
     {
+        // Further contacts before the removal at the end of the frame call this again.
+        if (dead) return;
+        dead = true;
         PlayerInfo info = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         info.Kills += 1;
         // This gives 1 to 20, and only 1 to 9 drop loot. So each kill has a 9 in 20 (45%) chance

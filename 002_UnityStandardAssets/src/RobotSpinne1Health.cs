@@ -12,6 +12,7 @@ public class RobotSpinne1Health : MonoBehaviour
 {
     public float Health = 50f;
     int Number;
+    bool dead;
     public GameObject SpinnenRest;
 
 
@@ -196,11 +197,13 @@ public class RobotSpinne1Health : MonoBehaviour
         }
     }
     /// <summary>
-    /// The kill and the remains happen at once. The egg roll and the removal follow after two short
-    /// waits.
+    /// The kill and the remains happen at once, on the first call only. The egg roll and the removal
+    /// follow after two short waits.
     /// </summary>
     void Death()
     {
+        if (dead) return;
+        dead = true;
         PlayerInfo info = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         info.Kills += 1;
         StartCoroutine(Time2());

@@ -17,6 +17,7 @@ public class SpecificObject : SaveAbleObject
     public GameObject DestroyFX;
     [SerializeField]
     public float Health = 100;
+    bool dead;
 
     public void OnCollisionStay(Collision col)
     {
@@ -53,6 +54,9 @@ public class SpecificObject : SaveAbleObject
     }
     IEnumerator TimeDead()
     {
+        // Contact at or below 0 goes on until the object is gone; only the first call destroys it.
+        if (dead) yield break;
+        dead = true;
         yield return new WaitForSeconds(0.1f);
         Instantiate(DestroyFX, transform.position, Quaternion.identity);
         DestroySaveable();

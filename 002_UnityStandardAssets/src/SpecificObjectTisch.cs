@@ -17,6 +17,7 @@ public class SpecificObjectTisch : SaveAbleObject
     public GameObject DestroyFX;
     [SerializeField]
     public float Health = 100;
+    bool dead;
 
     public void OnCollisionStay(Collision col)
     {
@@ -53,6 +54,9 @@ public class SpecificObjectTisch : SaveAbleObject
     }
     IEnumerator TimeDead()
     {
+        // Contact at or below 0 goes on until the object is gone; only the first call destroys it.
+        if (dead) yield break;
+        dead = true;
         yield return new WaitForSeconds(0.1f);
         // Needs an object tagged ChemiePanel in the scene; the lookup result is used without a
         // null check.

@@ -12,6 +12,7 @@ public class SpinnenHealth : MonoBehaviour
     public GameObject SpinnenRest;
 
     public float Health = 50;
+    bool dead;
 
     IEnumerator Time1()
     {
@@ -196,10 +197,13 @@ public class SpinnenHealth : MonoBehaviour
         }
     }
     /// <summary>
-    /// The kill is counted at once; the egg roll and corpse follow after short delays.
+    /// The kill is counted at once, on the first call only; the egg roll and corpse follow after
+    /// short delays.
     /// </summary>
     void Death()
     {
+        if (dead) return;
+        dead = true;
         PlayerInfo player = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         player.Kills += 1;
         StartCoroutine(Time2());

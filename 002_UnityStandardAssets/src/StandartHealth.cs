@@ -8,6 +8,7 @@ using UnityEngine;
 public class StandartHealth : MonoBehaviour
 {
     public float Health = 25;
+    bool dead;
 
     /// <summary>
     /// Every tag check is separate, and a lethal hit starts the death coroutine.
@@ -187,11 +188,12 @@ public class StandartHealth : MonoBehaviour
 
 
     /// <summary>
-    /// Further lethal hits within these 0.02 seconds each start another coroutine, so blood can
-    /// spawn more than once.
+    /// Further lethal hits within these 0.02 seconds call this again; only the first spawns blood.
     /// </summary>
     IEnumerator Time()
     {
+        if (dead) yield break;
+        dead = true;
         yield return new WaitForSeconds(0.01f);
         GameObject fish = Instantiate(Resources.Load("Blood3") as GameObject, transform.position, transform.rotation);
         yield return new WaitForSeconds(0.01f);

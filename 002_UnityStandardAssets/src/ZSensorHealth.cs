@@ -47,6 +47,9 @@ public class ZSensorHealth : MonoBehaviour
     /// </summary>
     void OnCollisionEnter(Collision col)
     {
+        // At 0 or below the remains are spawned and the removal is pending, so later contacts do
+        // nothing.
+        if (Health <= 0) return;
 
         if (col.gameObject.CompareTag("MGshell"))
         {
@@ -147,6 +150,7 @@ public class ZSensorHealth : MonoBehaviour
     /// </summary>
     void OnCollisionStay(Collision col)
     {
+        if (Health <= 0) return;
 
         if (col.gameObject.CompareTag("HolzWandDMG"))
         {

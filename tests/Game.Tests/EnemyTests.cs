@@ -67,6 +67,37 @@ public class EnemyTests : GameTest
     }
 
     [Fact]
+    public void EnemiesStillTouchingAWallWhileTheirRemovalIsPendingDieOnce()
+    {
+        Make("SaveGameManager").AddComponent<SaveGameManager>();
+        var player = MakePlayer();
+        var nester = Make("LaborNester", "LaborNester").AddComponent<LaborNestLimit>();
+        nester.nest1 = nester.nest2 = nester.nest3 = nester.nest4 = Make("Nest");
+        nester.limitPunkte = 10;
+        var labor = Make("ZombieDoc").AddComponent<LaborEnemyInfo>();
+        var moor = Make("MoorZombie01").AddComponent<MoorZombieHealth>();
+        Make("Skin", parent: moor.transform);
+        moor.rest = moor.rest2 = Make("MoorRest", parent: moor.transform);
+        moor.Haare1 = moor.Haare2 = moor.Haare3 = moor.Lumpen1 = moor.Lumpen2 = Make("Outfit");
+        var spider = Make("Spinne").AddComponent<SpinnenHealth>();
+        var robotSpider = Make("RobotSpinne").AddComponent<RobotSpinne1Health>();
+        Resources.Add("SpinnenRest", spider.SpinnenRest = robotSpider.SpinnenRest = Make("SpinnenRest", "Rest"));
+        Engine.Step(0.02f);
+        labor.Health = moor.Health = spider.Health = robotSpider.Health = 0.5f;
+
+        var wall = new Collision(Make("Wand", "HolzWandDMG"));
+        for (int step = 0; step < 3; step++) // three physics steps before the next frame
+            foreach (var enemy in new Component[] { labor, moor, spider, robotSpider })
+                enemy.SendMessage("OnCollisionStay", wall);
+        Engine.Run(1.5f);
+
+        Assert.Equal(4, player.Kills);
+        Assert.Equal(9, nester.limitPunkte);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("Rest").Length);
+        Assert.True(labor == null && moor == null && spider == null && robotSpider == null);
+    }
+
+    [Fact]
     public void BallAndLeavingTheOverworldRemoveAZombieWithoutKillOrLoot()
     {
         Make("SaveGameManager").AddComponent<SaveGameManager>();
