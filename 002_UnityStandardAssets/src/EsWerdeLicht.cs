@@ -26,8 +26,9 @@ public class EsWerdeLicht : MonoBehaviour {
             Light PPLight = GetComponent<Light>();
             PPLight.enabled = true;
             Tag = false;
-            // Each "Nacht" enter starts another loop, so repeated night triggers without a day
-            // between them stack the drain.
+            // A running loop is stopped first, so repeated night triggers without a day between
+            // them keep one drain.
+            StopAllCoroutines();
             StartCoroutine(Time());
         }
 

@@ -76,13 +76,14 @@ public class Generator : MonoBehaviour
     /// </summary>
     public int DeathLevel;
     public GameObject zgen;
+    private Coroutine timer;
 
 
 
 
     void Start()
     {
-        StartCoroutine(Time());
+        timer = StartCoroutine(Time());
         
     }
 
@@ -96,9 +97,9 @@ public class Generator : MonoBehaviour
         {
 
 
-            // Calling Start here starts another Time chain next to any that is already running.
-            // Each chain reschedules itself, so every entry by an "OberWeltAn" collider adds one
-            // more layout change every 80 seconds.
+            // The running Time chain is stopped first, so every entry by an "OberWeltAn" collider
+            // restarts the one 80-second chain instead of adding another.
+            StopCoroutine(timer);
             Start();
         }     
 	}
@@ -110,7 +111,7 @@ public class Generator : MonoBehaviour
 
     void DeathParameter(int DeathLevel)
     {
-        DeathLevel = DeathLevel;         
+        this.DeathLevel = DeathLevel;
     }
 
 
@@ -409,7 +410,7 @@ public class Generator : MonoBehaviour
         Number = Random.Range(1, 7);
         // The next cycle is scheduled before this layout is applied, so the 80-second chain keeps
         // running whichever branch is taken below.
-        StartCoroutine(Time());
+        timer = StartCoroutine(Time());
         
 
         // Layouts 1 and 5 use the same two positions with the roles swapped, and so do layouts 2

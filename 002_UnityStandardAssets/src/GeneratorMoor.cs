@@ -13,8 +13,8 @@ public class GeneratorMoor : MonoBehaviour
     public GameObject Zgen;
     public void Start()
     {
-        // Each call starts another timer that calls Start again, so every trigger entry adds a
-        // further repeating 80-second chain.
+        // Each call starts the timer that calls Start again; a trigger entry stops the running one
+        // first, so there is one repeating 80-second chain.
         StartCoroutine(Time());
         // Random.Range with ints excludes the upper bound, so Number is 1 to 6; only 5 and 6
         // spawn, about one run in three.
@@ -81,6 +81,7 @@ public class GeneratorMoor : MonoBehaviour
     {
     if (other.CompareTag("OberWeltAn"))
     {
+        StopAllCoroutines();
         Start();
     }
         

@@ -14,8 +14,8 @@ public class LaborZombieSpawn : MonoBehaviour
 
     void Start()
     {
-        // Start is also called from the trigger, and each call adds another independent spawn
-        // loop.
+        // Start is also called from the trigger, which stops the running spawn loop first, so
+        // there is one loop.
         StartCoroutine(Time());
     }
 
@@ -24,6 +24,7 @@ public class LaborZombieSpawn : MonoBehaviour
     {
         if (other.CompareTag("LaborAn"))
         {
+            StopAllCoroutines();
             Start();
         }
     }

@@ -9,7 +9,7 @@ public class RobotStromKlau : MonoBehaviour
 
     /// <summary>
     /// Picks 1 or 2 equally. 1 uses Finder. 2 heads for WindGenerator if one exists and otherwise
-    /// falls back to Finder. Each rerun of Start also starts another 120 s timer.
+    /// falls back to Finder. Each run of Start also starts a 120 s timer that runs it again.
     /// </summary>
     void Start()
     {
@@ -42,9 +42,10 @@ public class RobotStromKlau : MonoBehaviour
             PlayerInfo info = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
             info.Strom -= 0.1f;
             // Touching the generator drains 0.1 Strom per physics step. Once Strom is at 2 or
-            // below, the target is chosen again.
+            // below, the target is chosen again, and the running timer is replaced by a new one.
             if (info.Strom <= 2f)
             {
+                StopAllCoroutines();
                 Start();
             }
         }

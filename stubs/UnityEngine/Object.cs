@@ -169,6 +169,11 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
+        public void StopCoroutine(Coroutine routine)
+        {
+            if (routine != null) routine.done = true;
+        }
+
         public void StopAllCoroutines() => Engine.StopCoroutines(this);
     }
 

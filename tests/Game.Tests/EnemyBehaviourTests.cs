@@ -56,6 +56,8 @@ public class EnemyBehaviourTests : GameTest
         gen.ZW2 = Make("ZW2");
         gen.ZW3 = Make("ZW3");
         gen.ZW3.SetActive(false);
+        Engine.Step(0.02f);
+        gen.SendMessage("OnTriggerEnter", Make("OberWelt", "OberWeltAn").AddComponent<BoxCollider>()); // restarts the one chain
         Random.InitState(6); // layout 6, then wave rolls 6, 10, 9, 10, 9
 
         Engine.Run(79.9f);
@@ -67,6 +69,54 @@ public class EnemyBehaviourTests : GameTest
         var zombies = GameObject.FindGameObjectsWithTag("Zombie");
         Assert.Equal(5, zombies.Length);
         Assert.Equal(3, zombies.Count(z => z.transform.position == new Vector3(0, 0, 50)));
+    }
+
+    [Fact]
+    public void MoorGeneratorRollsOnStartAndEachEntryThenOnceEvery80s()
+    {
+        Prefabs("Zombie", "MoorZombie01", "MoorZombie02", "MoorZombie03", "MoorZombie04", "MoorZombie05");
+        var gen = Make("GeneratorMoor").AddComponent<GeneratorMoor>();
+        Random.InitState(15); // rolls 4, 2, 2, then 5 (two zombies)
+        Engine.Step(0.02f);
+        var entry = Make("OberWelt", "OberWeltAn").AddComponent<BoxCollider>();
+        gen.SendMessage("OnTriggerEnter", entry);
+        gen.SendMessage("OnTriggerEnter", entry);
+        Assert.Empty(GameObject.FindGameObjectsWithTag("Zombie"));
+
+        Engine.Run(80.1f);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("Zombie").Length);
+    }
+
+    [Fact]
+    public void PowerThiefDrainsTheGeneratorAndAtLowPowerPicksItsTargetAgainThen120sLater()
+    {
+        Make("SaveGameManager").AddComponent<SaveGameManager>();
+        var player = MakePlayer();
+        player.Strom = 1;
+        player.transform.position = new Vector3(0, 0, 20);
+        var wind = Make("WindGenerator", "WindGRO");
+        wind.transform.position = new Vector3(20, 0, 0);
+        var robot = Make("Robot");
+        var agent = robot.AddComponent<NavMeshAgent>();
+        var finder = robot.AddComponent<Finder>();
+        finder.enabled = false;
+        robot.AddComponent<RobotStromKlau>();
+        Random.InitState(8); // rolls 2 (generator), 1, 1, 1 (player), then 2 (generator)
+        Engine.Step(0.02f);
+        Assert.Equal(wind.transform.position, agent.destination);
+
+        for (int i = 0; i < 3; i++)
+        {
+            robot.SendMessage("OnCollisionStay", new Collision(wind));
+            Engine.Step(0.02f);
+        }
+        Assert.Equal(0.7f, player.Strom, 4);
+        Assert.True(finder.enabled);
+        Engine.Run(119.95f);
+        Assert.True(finder.enabled);
+        Engine.Run(0.1f);
+        Assert.False(finder.enabled);
+        Assert.Equal(wind.transform.position, agent.destination);
     }
 
     [Fact]
