@@ -12,11 +12,11 @@ public class LaborNestLimit : MonoBehaviour
     public GameObject nest4;
 
     /// <summary>
-    /// The parameter shadows the field, so this assignment only changes the local parameter.
+    /// Adds to the live enemy count.
     /// </summary>
     public void AddlimitPunkte (float limitPunkte)
     {
-        limitPunkte = limitPunkte;
+        this.limitPunkte += (int)limitPunkte;
     }
 
     void Update()

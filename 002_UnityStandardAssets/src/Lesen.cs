@@ -20,11 +20,12 @@ public class Lesen : SaveAbleObject
     Animator animator;
 
     [SerializeField] public float Health = 100;
+    bool dead;
 
     public float maxlesen = 1000;
 
     public void AddLesen(float Lesen) {
-        Lesen = Lesen;
+        lesen += Lesen;
     }
     public void OnTriggerStay(Collider col)
 	{  
@@ -115,8 +116,8 @@ public class Lesen : SaveAbleObject
             Health -= 0.05f;
             if (Health <= 0)
              {
-                 // Every later step at or below 0 starts another TimeDead until the object is
-                 // gone.
+                 // Every later step at or below 0 calls TimeDead again until the object is gone;
+                 // only the first call goes on.
                  StartCoroutine(TimeDead());
             }
         }
@@ -167,6 +168,10 @@ public void OnTriggerEnter(Collider other)
         if (other.CompareTag("Buldozer"))
         {
          DestroySaveable();
+         // A removed station sends no exit, so a reading player's panel, book and pose end here.
+         GameObject.FindGameObjectWithTag("LesenPanel").transform.GetChild(0).gameObject.SetActive(false);
+         GameObject.FindGameObjectWithTag("BuchObject").transform.GetChild(0).gameObject.SetActive(false);
+         GameObject.FindWithTag("Player").GetComponent<Animator>().SetBool("Lesen", false);
         }
         
   }
@@ -179,6 +184,8 @@ public void OnTriggerEnter(Collider other)
     /// </summary>
     IEnumerator TimeDead()
 	{
+        if (dead) yield break;
+        dead = true;
         yield return new WaitForSeconds(0.1f);
 
 

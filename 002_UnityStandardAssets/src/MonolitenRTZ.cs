@@ -11,18 +11,18 @@ public class MonolitenRTZ : SaveAbleObject {
     public float oil4;
     
     public void AddOil(float oil) {
-        oil = oil;
+        this.oil += oil;
     }
     public void AddOil2(float oil2) {
-        oil2 = oil2;
+        this.oil2 += oil2;
     }
 
         public void AddOil3(float oil3) {
-        oil3 = oil3;
+        this.oil3 += oil3;
     } 
 
      public void AddOil4(float oil4) {
-        oil4 = oil4;
+        this.oil4 += oil4;
     }
 
    

@@ -22,138 +22,138 @@ public class PlayerInfo : SaveAbleObject
 
     public void AddHolz(float hHolz)
     {
-        hHolz = hHolz;
+        Holz += hHolz;
     }
 
     public void AddEisen(float Eisen)
     {
-        Eisen = Eisen;
+        this.Eisen += Eisen;
     }
     public void AddBlei(float Blei)
     {
-        Blei = Blei;
+        this.Blei += Blei;
     }
     public void AddMessing(float Messing)
     {
-        Messing = Messing;
+        this.Messing += Messing;
     }
     public void AddUran(float Uran)
     {
-        Uran = Uran;
+        this.Uran += Uran;
     }
     public void AddStein(float Stein)
     {
-        Stein = Stein;
+        this.Stein += Stein;
     }
     public void AddKohle(float Kohle)
     {
-        Kohle = Kohle;
+        this.Kohle += Kohle;
     }
     public void AddStahl(float Stahl)
     {
-        Stahl = Stahl;
+        this.Stahl += Stahl;
     }
     public void AddStahlBeton(float StahlBeton)
     {
-        StahlBeton = StahlBeton;
+        this.StahlBeton += StahlBeton;
     }
     public void AddSchwarzPulver(float SchwarzPulver)
     {
-        SchwarzPulver = SchwarzPulver;
+        this.SchwarzPulver += SchwarzPulver;
     }
     public void AddMunition(float Munition)
     {
-        Munition = Munition;
+        this.Munition += Munition;
     }
     public void AddSamen(float Samen)
     {
-        Samen = Samen;
+        this.Samen += Samen;
     }
     public void AddBlood(float Blood)
     {
-        Blood = Blood;
+        this.Blood += Blood;
     }
     public void AddKills(float Kills)
     {
-        Kills = Kills;
+        this.Kills += Kills;
     }
     public void AddChemieLV(float ChLV)
     {
-        this.ChemieLV = ChemieLV;
+        ChemieLV += ChLV;
     }
     public void AddWaffenLV(float WfLV)
     {
-        this.WaffenLV = WaffenLV;
+        WaffenLV += WfLV;
     }
     public void AddAntiVirus(float AV)
     {
-        this.AntiVirus = AntiVirus;
+        AntiVirus += AV;
     }
 
     public void AddHealth(float H)
     {
-        this.Health = Health;
+        Health += H;
     }
     public void AddWasser(float W)
     {
-        this.Wasser = Wasser;
+        Wasser += W;
     }
     public void AddEssen(float E)
     {
-        this.Essen = Essen;
+        Essen += E;
     }
     public void AddWC(float WC)
     {
-        WC = WC;
+        this.WC += WC;
     }
     public void AddaxtHealth(float axtHealth)
     {
-        axtHealth = axtHealth;
+        this.axtHealth += axtHealth;
     }
     public void Addaxt2Health(float axt2Health)
     {
-        axt2Health = axt2Health;
+        this.axt2Health += axt2Health;
     }
     public void AddspitzHackeHealth(float spitzHackeHealth)
     {
-        spitzHackeHealth = spitzHackeHealth;
+        this.spitzHackeHealth += spitzHackeHealth;
     }
     public void AddSchwertHealth(float SchwertHealth)
     {
-        SchwertHealth = SchwertHealth;
+        this.SchwertHealth += SchwertHealth;
     }
     public void AddDynamit(float Dynamit)
     {
-        Dynamit = Dynamit;
+        this.Dynamit += Dynamit;
     }
     public void AddStoff(float Stoff)
     {
-        Stoff = Stoff;
+        this.Stoff += Stoff;
     }
     public void AddKlamote01(float Klamote01)
     {
-        Klamote01 = Klamote01;
+        this.Klamote01 += Klamote01;
     }
     public void AddKlamote02(float Klamote02)
     {
-        Klamote02 = Klamote02;
+        this.Klamote02 += Klamote02;
     }
     public void AddKlamote03(float Klamote03)
     {
-        Klamote03 = Klamote03;
+        this.Klamote03 += Klamote03;
     }
     public void AddKlamote04(float Klamote04)
     {
-        Klamote04 = Klamote04;
+        this.Klamote04 += Klamote04;
     }
     public void AddKlamote05(float Klamote05)
     {
-        Klamote05 = Klamote05;
+        this.Klamote05 += Klamote05;
     }
     // Rüstung und Helm Kram
     public void AddBauHelm(int BH)
     {
-        this.BauHelmHealth = BauHelmHealth;
+        BauHelmHealth += BH;
     }
     public int Ruestung01maxHealth = 30000;
     public int Ruestung02maxHealth = 20000;
@@ -166,25 +166,25 @@ public class PlayerInfo : SaveAbleObject
     public int Helm02Health = 0;
     public void AddRuestung01(int R01)
     {
-        this.Ruestung01Health = Ruestung01Health;
+        Ruestung01Health += R01;
     }
     public void AddRuestung02(int R02)
     {
-        this.Ruestung02Health = Ruestung02Health;
+        Ruestung02Health += R02;
     }
     public void AddHelm01(int H01)
     {
-        this.Helm01Health = Helm01Health;
+        Helm01Health += H01;
     }
     public void AddHelm02(int H02)
     {
-        this.Helm02Health = Helm02Health;
+        Helm02Health += H02;
     }
     public float SchwertSchildmaxHealth = 1000;
     public float SchwertSchildHealth = 0;
     public void AddSchwertSchildHealth(float SchwertSchildHealth)
     {
-        SchwertSchildHealth = SchwertSchildHealth;
+        this.SchwertSchildHealth += SchwertSchildHealth;
     }
     //Bogen zeug
     public float Federn = 0;
@@ -192,42 +192,42 @@ public class PlayerInfo : SaveAbleObject
     public float Pfeile = 0;
     public void AddFedern(float Federn)
     {
-        Federn = Federn;
+        this.Federn += Federn;
     }
     public void AddBogenLV(float BoLV)
     {
-        this.BogenLV = BogenLV;
+        BogenLV += BoLV;
     }
     public void AddPfeile(float Pfeile)
     {
-        Pfeile = Pfeile;
+        this.Pfeile += Pfeile;
     }
 
     public float HandGranaten = 0;
     public void AddHandGranaten(float HandGranaten)
     {
-        HandGranaten = HandGranaten;
+        this.HandGranaten += HandGranaten;
     }
 
 
     public float Gold;
     public void AddGold(float Gold)
     {
-        Gold = Gold;
+        this.Gold += Gold;
     }
 
     //Spinnen Eier
     public float SpinnenEier = 0;
     public void AddSpinnenEier(float SpinnenEier)
     {
-        SpinnenEier = SpinnenEier;
+        this.SpinnenEier += SpinnenEier;
     }
 
     //Diamanten
     public float Diamanten;
     public void AddDiamant(float Diamanten)
     {
-        Diamanten = Diamanten;
+        this.Diamanten += Diamanten;
     }
 
     //Strom
@@ -236,7 +236,7 @@ public class PlayerInfo : SaveAbleObject
 
     public void AddStrom(float Strom)
     {
-        Strom = Strom;
+        this.Strom += Strom;
     }
 
 
@@ -245,7 +245,7 @@ public class PlayerInfo : SaveAbleObject
 
     public void AddPlatinen(float Platinen)
     {
-        Platinen = Platinen;
+        this.Platinen += Platinen;
     }
 
     //Plasma zeug
@@ -253,7 +253,7 @@ public class PlayerInfo : SaveAbleObject
     public float PlasmaMunition;
     public void AddPlasmaMunition(float PlasmaMunition)
     {
-        PlasmaMunition = PlasmaMunition;
+        this.PlasmaMunition += PlasmaMunition;
     }
 
     //Laser zeug
@@ -261,7 +261,7 @@ public class PlayerInfo : SaveAbleObject
     public float LaserMunition;
     public void AddLaserMunition(float LaserMunition)
     {
-        LaserMunition = LaserMunition;
+        this.LaserMunition += LaserMunition;
     }
 
     //Schall zeug
@@ -269,7 +269,7 @@ public class PlayerInfo : SaveAbleObject
     public float SchallMunition;
     public void AddSchallMunition(float SchallMunition)
     {
-        SchallMunition = SchallMunition;
+        this.SchallMunition += SchallMunition;
     }
 
     //Saege zeug
@@ -277,7 +277,7 @@ public class PlayerInfo : SaveAbleObject
     public float SaegeMunition;
     public void AddSaegeMunition(float SaegeMunition)
     {
-        SaegeMunition = SaegeMunition;
+        this.SaegeMunition += SaegeMunition;
     }
 
 
@@ -286,7 +286,7 @@ public class PlayerInfo : SaveAbleObject
     public float BoomerrangMunition;
     public void AddBoomerrangMunition(float BoomerrangMunition)
     {
-        BoomerrangMunition = BoomerrangMunition;
+        this.BoomerrangMunition += BoomerrangMunition;
     }
 
     //Plasma LV
@@ -295,7 +295,7 @@ public class PlayerInfo : SaveAbleObject
 
     public void AddPlasmaWaffenLV(float PlasmaWaffenLV)
     {
-        PlasmaWaffenLV = PlasmaWaffenLV;
+        this.PlasmaWaffenLV += PlasmaWaffenLV;
     }
 
     //Laser WaffenLV
@@ -304,7 +304,7 @@ public class PlayerInfo : SaveAbleObject
 
     public void AddLaserWaffenLV(float LaserWaffenLV)
     {
-        LaserWaffenLV = LaserWaffenLV;
+        this.LaserWaffenLV += LaserWaffenLV;
     }
 
     //Saege WaffenLV
@@ -313,7 +313,7 @@ public class PlayerInfo : SaveAbleObject
 
     public void AddSaegeWaffenLV(float SaegeWaffenLV)
     {
-        SaegeWaffenLV = SaegeWaffenLV;
+        this.SaegeWaffenLV += SaegeWaffenLV;
     }
 
     //Schall WaffenLV
@@ -322,7 +322,7 @@ public class PlayerInfo : SaveAbleObject
 
     public void AddSchallWaffenLV(float SchallWaffenLV)
     {
-        SchallWaffenLV = SchallWaffenLV;
+        this.SchallWaffenLV += SchallWaffenLV;
     }
 
 
@@ -453,6 +453,7 @@ public class PlayerInfo : SaveAbleObject
         LaserMunition = 0;
         SchallMunition = 0;
         SaegeMunition = 0;
+        BoomerrangMunition = 0;
 
         CapsuleCollider col = GetComponent<CapsuleCollider>();
         col.enabled = false;

@@ -22,7 +22,7 @@ public class RaetzelTuer : MonoBehaviour
     }
     public void AddraetzelPunkte(float raetzelPunkte)
     {
-        raetzelPunkte = raetzelPunkte;
+        this.raetzelPunkte += (int)raetzelPunkte;
     }
     IEnumerator Time()
     {

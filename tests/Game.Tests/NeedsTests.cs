@@ -34,6 +34,29 @@ public class NeedsTests : GameTest
     }
 
     [Fact]
+    public void AddMethodsAddTheAmountToTheirValue()
+    {
+        var player = MakePlayer();
+        player.AddHolz(5);
+        player.AddEisen(2);
+        player.AddMunition(30);
+        player.AddChemieLV(1);
+        player.AddHealth(-40);
+        player.AddGold(3);
+        player.AddBauHelm(2000);
+        player.AddRuestung01(500);
+        Assert.Equal((5f, 2f, 30f, 1f, 60f, 3f), (player.Holz, player.Eisen, player.Munition, player.ChemieLV, player.Health, player.Gold));
+        Assert.Equal((2000, 500), (player.BauHelmHealth, player.Ruestung01Health));
+
+        var monolith = Make("MonoliteRTZ").AddComponent<MonolitenRTZ>();
+        monolith.AddOil(1);
+        monolith.AddOil2(2);
+        monolith.AddOil3(3);
+        monolith.AddOil4(4);
+        Assert.Equal((1f, 2f, 3f, 4f), (monolith.oil, monolith.oil2, monolith.oil3, monolith.oil4));
+    }
+
+    [Fact]
     public void DyingOfThirstStopsThePlayerAndShowsGameOver()
     {
         var scene = Scene.Build();
