@@ -54,7 +54,8 @@ public class SpecificObjectHel6000 : SaveAbleObject
         }
     }
     /// <summary>
-    /// Stops gathering, makes the body kinematic with its box collider off, and walks to the HQ.
+    /// Stops gathering, makes the body kinematic with its box collider a trigger, and walks to the
+    /// HQ; its arrival there reaches OnTriggerEnter.
     /// </summary>
     private void ReturntoBase()
     {
@@ -62,7 +63,7 @@ public class SpecificObjectHel6000 : SaveAbleObject
         // way home.
         StopAllCoroutines();
         BoxCollider collider = GetComponent<BoxCollider>();
-        collider.enabled = false;
+        collider.isTrigger = true;
         Rigidbody rigBody = GetComponent<Rigidbody>();
         rigBody.isKinematic = true;
         helBase = GameObject.FindGameObjectWithTag("HelHQ").transform;
@@ -190,21 +191,34 @@ public class SpecificObjectHel6000 : SaveAbleObject
     }
 
     /// <summary>
-    /// Entering a resource trigger starts its gathering coroutine; the neutron bomb removes the
-    /// robot outright.
+    /// Entering a resource trigger starts its gathering coroutine in place of one already running,
+    /// unless the robot is on its way home at zero health; arriving at the HQ restores the robot as
+    /// the collision does; the neutron bomb removes the robot outright.
     /// </summary>
     public void OnTriggerEnter(Collider col)
     {
-        if (col.gameObject.CompareTag("Baum"))
+        if (col.gameObject.CompareTag("HelHQ"))
         {
+            BoxCollider collider = GetComponent<BoxCollider>();
+            collider.isTrigger = false;
+            Rigidbody rigBody = GetComponent<Rigidbody>();
+            rigBody.isKinematic = false;
+            Health = 1000;
+            GoStart();
+        }
+        if (col.gameObject.CompareTag("Baum") && Health > 0)
+        {
+            StopAllCoroutines();
             StartCoroutine(collectwood());
         }
-        if (col.gameObject.CompareTag("SteinBrocken"))
+        if (col.gameObject.CompareTag("SteinBrocken") && Health > 0)
         {
+            StopAllCoroutines();
             StartCoroutine(collectstein());
         }
-        if (col.gameObject.CompareTag("Kristallstein"))
+        if (col.gameObject.CompareTag("Kristallstein") && Health > 0)
         {
+            StopAllCoroutines();
             StartCoroutine(collectkristall());
         }
         if (col.gameObject.CompareTag("NeutronenBombe"))

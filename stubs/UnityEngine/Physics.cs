@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's physics as the scripts use it. Nothing is simulated: colliders have their
 // box, sphere or capsule size around their transform for Raycast and OverlapSphere, a collision message
 // reaches a script when the start, a test or a driver sends it (SendMessage with a Collision built from
-// the other object), and a Rigidbody keeps isKinematic and velocity.
+// the other object), a Collider keeps isTrigger, and a Rigidbody keeps isKinematic and velocity.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +25,7 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
+        public bool isTrigger { get; set; }
         public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
 
         internal Vector3 Center(Vector3 center) => transform.TransformPoint(center);

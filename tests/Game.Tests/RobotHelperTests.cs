@@ -136,5 +136,12 @@ public class RobotHelperTests : GameTest
         Assert.Equal(10, player.Holz);
         Assert.Equal(0, stock.Robotholz);
         Assert.Equal(kristall.transform.position, agent.destination);
+
+        robot.Health = 50;
+        hel.SendMessage("OnCollisionEnter", new Collision(Make("Shot", "Lasershell")));
+        Assert.Equal(hq.transform.position, agent.destination); // home at zero health, a trigger now
+        hel.SendMessage("OnTriggerEnter", hq.AddComponent<BoxCollider>());
+        Assert.Equal(1000, robot.Health);
+        Assert.False(hel.GetComponent<BoxCollider>().isTrigger || hel.GetComponent<Rigidbody>().isKinematic);
     }
 }
