@@ -5,12 +5,17 @@ using UnityEngine;
 /// </summary>
 public class BaumActive : MonoBehaviour {
 	public GameObject Baum;
+	int inside;
 	public void OnTriggerEnter()
 	{
+	    inside++;
 	    Baum.SetActive (true);
 	}
 	public void OnTriggerExit()
 	{		
-		Baum.SetActive (false);
+		if (--inside == 0)
+		{
+			Baum.SetActive (false);
+		}
 	}
 }

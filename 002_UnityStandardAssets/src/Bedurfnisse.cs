@@ -93,7 +93,7 @@ public class Bedurfnisse : MonoBehaviour {
                 player.Dead();
             }
         }
-        if (player.WC <= 199)
+        if (player.WC < 199)
         {
             DangerWC.SetActive(false);
         }

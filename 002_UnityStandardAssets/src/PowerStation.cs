@@ -43,12 +43,14 @@ public class PowerStation : SaveAbleObject
                 Bel5000Skripty.Energy = Bel5000Skripty.Energy + 0.2f;
 
                 // Snapping to exactly 100 lets the equality checks below succeed despite float
-                // steps of 0.2. Disabling the collider then stops further charging.
+                // steps of 0.2. Disabling the collider then stops further charging; no exit comes
+                // after it, so the generator sound is turned back on here.
                 if (Bel5000Skripty.Energy >= 99)
                 {
                     Bel5000Skripty.Energy = 100;
                     CapsuleCollider col = GetComponent<CapsuleCollider>();
                     col.enabled = false;
+                    generator.enabled = true;
                 }
 
                 // Only factories flagged as paused (1) are reactivated, and the flag is cleared so

@@ -9,18 +9,21 @@ public class SaegeBlattSound : MonoBehaviour
     {
         if (col.gameObject.CompareTag("Zombie"))
         {
+            StopAllCoroutines();
             StartCoroutine(Time());
         }if (col.gameObject.CompareTag("Ratte"))
         {
+            StopAllCoroutines();
             StartCoroutine(Time());
         }if (col.gameObject.CompareTag("Baum"))
         {
+            StopAllCoroutines();
             StartCoroutine(Time());
         }
     }
     /// <summary>
-    /// The sound turns on 0.1 s after a hit and off 0.5 s later. Each hit starts its own coroutine,
-    /// so overlapping hits overlap.
+    /// The sound turns on 0.1 s after a hit and off 0.5 s later. A new hit stops the earlier hit's
+    /// coroutine, so the sound runs until 0.6 s after the last hit.
     /// </summary>
     IEnumerator Time()
     {

@@ -6,15 +6,20 @@ using UnityEngine;
 public class SteinActive : MonoBehaviour
 {
     public GameObject Stein;
+    int inside;
 
     public void OnTriggerEnter()
     {
+        inside++;
         Stein.SetActive(true);
     }
 
 
     public void OnTriggerExit()
     {
-        Stein.SetActive(false);
+        if (--inside == 0)
+        {
+            Stein.SetActive(false);
+        }
     }
 }
