@@ -42,15 +42,14 @@ public partial class RessPanelAnim : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool true_ = true;
-		if (anim1 == true_)
+		if (anim1)
 		{
 
 			animator.SetBool("anim1", true);
 			animator.SetBool("anim2", false);
 		}
 
-		if (anim2 == true_)
+		if (anim2)
 		{
 			animator.SetBool("anim2", true);
 			animator.SetBool("anim1", false);

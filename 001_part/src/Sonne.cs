@@ -24,8 +24,8 @@ public partial class Sonne : MonoBehaviour
 	{
 		// Degrees per second are 1/time, so with DayLength 2 a half turn of 180 degrees takes 360
 		// seconds.
-		sun.transform.Rotate(UnityEngine.Time.deltaTime / time, 0, 0);
-		hour += UnityEngine.Time.deltaTime / time;
+		sun.transform.Rotate(Time.deltaTime / time, 0, 0);
+		hour += Time.deltaTime / time;
 		if (hour >= 360)
 			hour = 0;
 
@@ -39,7 +39,7 @@ public partial class Sonne : MonoBehaviour
 			RenderSettings.ambientSkyColor = Color.black;
 			time = NightLength;
 			// Fades about 1 per second, clamped to the range 0 to 1.1 below.
-			sun.intensity = sun.intensity - UnityEngine.Time.deltaTime;
+			sun.intensity = sun.intensity - Time.deltaTime;
 			sun.shadows = LightShadows.None;
 		}
 
@@ -51,7 +51,7 @@ public partial class Sonne : MonoBehaviour
 			Nacht.SetActive(false);
 			RenderSettings.ambientSkyColor = Color.gray;
 			time = DayLength;
-			sun.intensity = sun.intensity + UnityEngine.Time.deltaTime;
+			sun.intensity = sun.intensity + Time.deltaTime;
 			sun.shadows = LightShadows.Hard;
 		}
 

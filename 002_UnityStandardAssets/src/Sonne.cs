@@ -7,16 +7,16 @@ public partial class Sonne : MonoBehaviour
     private Animator animator;
 
     /// <summary>
-    /// The animator starts disabled; Time then runs it for 2 seconds out of every 32.
+    /// The animator starts disabled; AnimatorTimer then runs it for 2 seconds out of every 32.
     /// </summary>
     private void Start()
     {
         Animator animator = GameObject.FindWithTag("Sonne").GetComponent<Animator>();
         animator.enabled = false;
-        StartCoroutine(Time());
+        StartCoroutine(AnimatorTimer());
     }
 
-    IEnumerator Time()
+    IEnumerator AnimatorTimer()
     {
         yield return new WaitForSeconds(30f);
         Animator animator = GameObject.FindWithTag("Sonne").GetComponent<Animator>();
@@ -24,7 +24,7 @@ public partial class Sonne : MonoBehaviour
         yield return new WaitForSeconds(2f);
         animator.enabled = false;
         // Restarts itself, so the cycle repeats for as long as this object lives.
-        StartCoroutine(Time());
+        StartCoroutine(AnimatorTimer());
     }
 
 }
