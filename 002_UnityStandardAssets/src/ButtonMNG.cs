@@ -30,7 +30,7 @@ public class ButtonMNG : MonoBehaviour
         if (stats.Samen >= 4.99)
         {
 
-            (BTBauFeld as Button).enabled = true;
+            BTBauFeld.enabled = true;
             BTBauFeld.image.color = Color.white;
 
         }
@@ -38,7 +38,7 @@ public class ButtonMNG : MonoBehaviour
         // red.
         if (stats.Samen <= 4.99)
         {
-            (BTBauFeld as Button).enabled = false;
+            BTBauFeld.enabled = false;
             BTBauFeld.image.color = Color.red;
         }
 
@@ -47,40 +47,40 @@ public class ButtonMNG : MonoBehaviour
         if (stats.Holz >= 49.99)
         {
 
-            (BTBuildHolzWand as Button).enabled = true;
+            BTBuildHolzWand.enabled = true;
             BTBuildHolzWand.image.color = Color.white;
-            (BTBuildHolzWandFenster as Button).enabled = true;
+            BTBuildHolzWandFenster.enabled = true;
             BTBuildHolzWandFenster.image.color = Color.white;
-            (BTBauTisch as Button).enabled = true;
+            BTBauTisch.enabled = true;
             BTBauTisch.image.color = Color.white;
 
           
         }
         if (stats.Holz <= 49.99)
         {
-            (BTBuildHolzWand as Button).enabled = false;
+            BTBuildHolzWand.enabled = false;
             BTBuildHolzWand.image.color = Color.red;
-            (BTBuildHolzWandFenster as Button).enabled = false;
+            BTBuildHolzWandFenster.enabled = false;
             BTBuildHolzWandFenster.image.color = Color.red;
-            (BTBauTisch as Button).enabled = false;
+            BTBauTisch.enabled = false;
             BTBauTisch.image.color = Color.red;
         }
 
 
         if (stats.Holz >= 99.99)
         {
-            (BTBuildHolzTuer as Button).enabled = true;
+            BTBuildHolzTuer.enabled = true;
             BTBuildHolzTuer.image.color = Color.white;
-            (BTBauBuchRegal as Button).enabled = true;
+            BTBauBuchRegal.enabled = true;
             BTBauBuchRegal.image.color = Color.white;
 
 
         }
         if (stats.Holz <= 99.99)
         {
-            (BTBuildHolzTuer as Button).enabled = false;
+            BTBuildHolzTuer.enabled = false;
             BTBuildHolzTuer.image.color = Color.red;
-            (BTBauBuchRegal as Button).enabled = false;
+            BTBauBuchRegal.enabled = false;
             BTBauBuchRegal.image.color = Color.red;
         }
 
@@ -88,7 +88,7 @@ public class ButtonMNG : MonoBehaviour
         if (stats.Holz >= 9.99)
         {
 
-            (BTBauHolzZaun as Button).enabled = true;
+            BTBauHolzZaun.enabled = true;
             BTBauHolzZaun.image.color = Color.white;
 
         }
@@ -96,32 +96,32 @@ public class ButtonMNG : MonoBehaviour
 
         if (stats.Holz <= 9.99)
         {
-            (BTBauHolzZaun as Button).enabled = false;
+            BTBauHolzZaun.enabled = false;
             BTBauHolzZaun.image.color = Color.red;
         }
 
         if (stats.Stein >= 249.99)
         {
-            (BTBauBrunnen as Button).enabled = true;
+            BTBauBrunnen.enabled = true;
             BTBauBrunnen.image.color = Color.white;
 
         }
 
         if (stats.Stein <= 249.99)
         {
-            (BTBauBrunnen as Button).enabled = false;
+            BTBauBrunnen.enabled = false;
             BTBauBrunnen.image.color = Color.red;
         }
 
         if (stats.Holz >= 34.99)
         {
-            (BTBauWC as Button).enabled = true;
+            BTBauWC.enabled = true;
             BTBauWC.image.color = Color.white;
         }
 
         if (stats.Holz <= 34.99)
         {
-            (BTBauWC as Button).enabled = false;
+            BTBauWC.enabled = false;
             BTBauWC.image.color = Color.red;
         }
 

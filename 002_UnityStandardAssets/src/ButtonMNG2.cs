@@ -26,7 +26,7 @@ public class ButtonMNG2 : MonoBehaviour {
         // The fireplace needs both wood and stone; either check below can switch it back off.
         if (stats.Holz >= 99.99 && stats.Stein >= 199.99)
         {
-            (BTBauKamin as Button).enabled = true;
+            BTBauKamin.enabled = true;
             BTBauKamin.image.color = Color.white;
         }
 
@@ -34,13 +34,13 @@ public class ButtonMNG2 : MonoBehaviour {
         // over the combined enable.
         if (stats.Holz <= 99.99)
         {
-            (BTBauKamin as Button).enabled = false;
+            BTBauKamin.enabled = false;
             BTBauKamin.image.color = Color.red;
         }
 
         if (stats.Stein <= 199.99)
         {
-            (BTBauKamin as Button).enabled = false;
+            BTBauKamin.enabled = false;
             BTBauKamin.image.color = Color.red;
         }
 
@@ -48,129 +48,129 @@ public class ButtonMNG2 : MonoBehaviour {
         // The wire fence needs more iron than the wire door, with the same steel cost.
         if (stats.Eisen >= 19.99 && stats.Stahl >= 9.99)
         {
-            (BTBauDrahtZaun as Button).enabled = true;
+            BTBauDrahtZaun.enabled = true;
             BTBauDrahtZaun.image.color = Color.white;
         }
 
         if (stats.Eisen <= 19.99)
         {
-            (BTBauDrahtZaun as Button).enabled = false;
+            BTBauDrahtZaun.enabled = false;
             BTBauDrahtZaun.image.color = Color.red;
         }
 
         if (stats.Stahl <= 9.99)
         {
-            (BTBauDrahtZaun as Button).enabled = false;
+            BTBauDrahtZaun.enabled = false;
             BTBauDrahtZaun.image.color = Color.red;
         }
 
         if (stats.Eisen >= 9.99 && stats.Stahl >= 9.99)
         {
-            (BTBauDrahtTuer as Button).enabled = true;
+            BTBauDrahtTuer.enabled = true;
             BTBauDrahtTuer.image.color = Color.white;
         }
 
         if (stats.Eisen <= 9.99)
         {
-            (BTBauDrahtTuer as Button).enabled = false;
+            BTBauDrahtTuer.enabled = false;
             BTBauDrahtTuer.image.color = Color.red;
         }
 
         if (stats.Stahl <= 9.99)
         {
-            (BTBauDrahtTuer as Button).enabled = false;
+            BTBauDrahtTuer.enabled = false;
             BTBauDrahtTuer.image.color = Color.red;
         }
 
         if (stats.Holz >= 24.99)
         {
 
-            (BTBauInnenWandNormal as Button).enabled = true;
+            BTBauInnenWandNormal.enabled = true;
             BTBauInnenWandNormal.image.color = Color.white;
 
         }
         if (stats.Holz <= 24.99)
         {
-            (BTBauInnenWandNormal as Button).enabled = false;
+            BTBauInnenWandNormal.enabled = false;
             BTBauInnenWandNormal.image.color = Color.red;
         }
 
         if (stats.Holz >= 34.99)
         {
-            (BTBauInnenWandTuer as Button).enabled = true;
+            BTBauInnenWandTuer.enabled = true;
             BTBauInnenWandTuer.image.color = Color.white;
         }
 
         if (stats.Holz <= 34.99)
         {
-            (BTBauInnenWandTuer as Button).enabled = false;
+            BTBauInnenWandTuer.enabled = false;
             BTBauInnenWandTuer.image.color = Color.red;
         }
 
         // Small and large cabinet share the same wood threshold.
         if (stats.Holz >= 49.99)
         {
-            (BTBauSchranckKlein as Button).enabled = true;
+            BTBauSchranckKlein.enabled = true;
             BTBauSchranckKlein.image.color = Color.white;
-            (BTBauBauSchranckGross as Button).enabled = true;
+            BTBauBauSchranckGross.enabled = true;
             BTBauBauSchranckGross.image.color = Color.white;
         }
 
         if (stats.Holz <= 49.99)
         {
-            (BTBauSchranckKlein as Button).enabled = false;
+            BTBauSchranckKlein.enabled = false;
             BTBauSchranckKlein.image.color = Color.red;
-            (BTBauBauSchranckGross as Button).enabled = false;
+            BTBauBauSchranckGross.enabled = false;
             BTBauBauSchranckGross.image.color = Color.red;
         }
 
         // The couch needs iron, wood and cloth; each has its own disable check below.
         if (stats.Eisen >= 49.99 && stats.Holz >= 149.99 && stats.Stoff >= 99.99)
         {
-            (BTBauCouch as Button).enabled = true;
+            BTBauCouch.enabled = true;
             BTBauCouch.image.color = Color.white;
         }
 
         if (stats.Eisen <= 49.99)
         {
-            (BTBauCouch as Button).enabled = false;
+            BTBauCouch.enabled = false;
             BTBauCouch.image.color = Color.red;
         }
 
         if (stats.Holz <= 149.99)
         {
-            (BTBauCouch as Button).enabled = false;
+            BTBauCouch.enabled = false;
             BTBauCouch.image.color = Color.red;
         }
 
         if (stats.Stoff <= 99.99)
         {
-            (BTBauCouch as Button).enabled = false;
+            BTBauCouch.enabled = false;
             BTBauCouch.image.color = Color.red;
         }
 
         // The armchair costs about half the couch in each material.
         if (stats.Eisen >= 24.99 && stats.Holz >= 49.99 && stats.Stoff >= 49.99)
         {
-            (BTBauCouchSessel as Button).enabled = true;
+            BTBauCouchSessel.enabled = true;
             BTBauCouchSessel.image.color = Color.white;
         }
 
         if (stats.Eisen <= 24.99)
         {
-            (BTBauCouchSessel as Button).enabled = false;
+            BTBauCouchSessel.enabled = false;
             BTBauCouchSessel.image.color = Color.red;
         }
 
         if (stats.Holz <= 49.99)
         {
-            (BTBauCouchSessel as Button).enabled = false;
+            BTBauCouchSessel.enabled = false;
             BTBauCouchSessel.image.color = Color.red;
         }
 
         if (stats.Stoff <= 49.99)
         {
-            (BTBauCouchSessel as Button).enabled = false;
+            BTBauCouchSessel.enabled = false;
             BTBauCouchSessel.image.color = Color.red;
         }
     }

@@ -27,13 +27,13 @@ public class ButtonMNG3 : MonoBehaviour {
         if (stats.Stahl >= 4.99)
         {
 
-            (BTBauBerenfalle as Button).enabled = true;
+            BTBauBerenfalle.enabled = true;
             BTBauBerenfalle.image.color = Color.white;
 
         }
         if (stats.Stahl <= 4.99)
         {
-            (BTBauBerenfalle as Button).enabled = false;
+            BTBauBerenfalle.enabled = false;
             BTBauBerenfalle.image.color = Color.red;
         }
 
@@ -41,130 +41,130 @@ public class ButtonMNG3 : MonoBehaviour {
         if (stats.Stein >= 19.99)
         {
 
-            (BTBauBodenPlate01 as Button).enabled = true;
+            BTBauBodenPlate01.enabled = true;
             BTBauBodenPlate01.image.color = Color.white;
 
         }
         if (stats.Stein <= 19.99)
         {
-            (BTBauBodenPlate01 as Button).enabled = false;
+            BTBauBodenPlate01.enabled = false;
             BTBauBodenPlate01.image.color = Color.red;
         }
 
         if (stats.Holz >= 19.99)
         {
 
-            (BTBauBodenPlate02 as Button).enabled = true;
+            BTBauBodenPlate02.enabled = true;
             BTBauBodenPlate02.image.color = Color.white;
 
         }
         if (stats.Holz <= 19.99)
         {
-            (BTBauBodenPlate02 as Button).enabled = false;
+            BTBauBodenPlate02.enabled = false;
             BTBauBodenPlate02.image.color = Color.red;
         }
 
         if (stats.Stoff >= 19.99)
         {
 
-            (BTBauBodenPlate03 as Button).enabled = true;
+            BTBauBodenPlate03.enabled = true;
             BTBauBodenPlate03.image.color = Color.white;
 
         }
         if (stats.Stoff <= 19.99)
         {
-            (BTBauBodenPlate03 as Button).enabled = false;
+            BTBauBodenPlate03.enabled = false;
             BTBauBodenPlate03.image.color = Color.red;
         }
 
         if (stats.StahlBeton >= 4.99)
         {
 
-            (BTBauMauer as Button).enabled = true;
+            BTBauMauer.enabled = true;
             BTBauMauer.image.color = Color.white;
 
         }
         if (stats.StahlBeton <= 4.99)
         {
-            (BTBauMauer as Button).enabled = false;
+            BTBauMauer.enabled = false;
             BTBauMauer.image.color = Color.red;
         }
 
         if (stats.Holz >= 149.99)
         {
-            (BTBauBett as Button).enabled = true;
+            BTBauBett.enabled = true;
             BTBauBett.image.color = Color.white;
 
         }
 
         if (stats.Holz <= 149.99)
         {
-            (BTBauBett as Button).enabled = false;
+            BTBauBett.enabled = false;
             BTBauBett.image.color = Color.red;
         }
 
         if (stats.Holz >= 4.99)
         {
-            (BTBauStuhl as Button).enabled = true;
+            BTBauStuhl.enabled = true;
             BTBauStuhl.image.color = Color.white;
 
         }
 
         if (stats.Holz <= 4.99)
         {
-            (BTBauStuhl as Button).enabled = false;
+            BTBauStuhl.enabled = false;
             BTBauStuhl.image.color = Color.red;
         }
 
         // The standing lamp needs iron, cloth and circuit boards; any shortage disables it.
         if (stats.Eisen >= 24.99 && stats.Stoff >= 9.99 && stats.Platinen >= 4.99)
         {
-            (BTBauStehLampe as Button).enabled = true;
+            BTBauStehLampe.enabled = true;
             BTBauStehLampe.image.color = Color.white;
 
         }
 
         if (stats.Eisen <= 24.99)
         {
-            (BTBauStehLampe as Button).enabled = false;
+            BTBauStehLampe.enabled = false;
             BTBauStehLampe.image.color = Color.red;
         }
 
         if (stats.Stoff <= 9.99)
         {
-            (BTBauStehLampe as Button).enabled = false;
+            BTBauStehLampe.enabled = false;
             BTBauStehLampe.image.color = Color.red;
         }
 
         if (stats.Platinen <= 4.99)
         {
-            (BTBauStehLampe as Button).enabled = false;
+            BTBauStehLampe.enabled = false;
             BTBauStehLampe.image.color = Color.red;
         }
 
         // The wind generator needs steel, wood and circuit boards, all just under 25.
         if (stats.Stahl >= 24.99 && stats.Holz >= 24.99 && stats.Platinen >= 24.99)
         {
-            (BTBauWindGenerator as Button).enabled = true;
+            BTBauWindGenerator.enabled = true;
             BTBauWindGenerator.image.color = Color.white;
 
         }
 
         if (stats.Stahl <= 24.99)
         {
-            (BTBauWindGenerator as Button).enabled = false;
+            BTBauWindGenerator.enabled = false;
             BTBauWindGenerator.image.color = Color.red;
         }
 
         if (stats.Holz <= 24.99)
         {
-            (BTBauWindGenerator as Button).enabled = false;
+            BTBauWindGenerator.enabled = false;
             BTBauWindGenerator.image.color = Color.red;
         }
 
         if (stats.Platinen <= 24.99)
         {
-            (BTBauWindGenerator as Button).enabled = false;
+            BTBauWindGenerator.enabled = false;
             BTBauWindGenerator.image.color = Color.red;
         }
 

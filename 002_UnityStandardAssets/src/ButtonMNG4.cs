@@ -19,25 +19,25 @@ public class ButtonMNG4 : MonoBehaviour {
 
         if (stats.StahlBeton >= 24.99 && stats.Platinen >= 24.99 && stats.Diamanten >= 49.99)
         {
-            (BTBauLaserZaun as Button).enabled = true;
+            BTBauLaserZaun.enabled = true;
             BTBauLaserZaun.image.color = Color.white;
         }
 
         if (stats.StahlBeton <= 24.99)
         {
-            (BTBauLaserZaun as Button).enabled = false;
+            BTBauLaserZaun.enabled = false;
             BTBauLaserZaun.image.color = Color.red;
         }
 
         if (stats.Platinen <= 24.99)
         {
-            (BTBauLaserZaun as Button).enabled = false;
+            BTBauLaserZaun.enabled = false;
             BTBauLaserZaun.image.color = Color.red;
         }
 
         if (stats.Diamanten <= 49.99)
         {
-            (BTBauLaserZaun as Button).enabled = false;
+            BTBauLaserZaun.enabled = false;
             BTBauLaserZaun.image.color = Color.red;
         }
 
@@ -45,25 +45,25 @@ public class ButtonMNG4 : MonoBehaviour {
 
         if (stats.StahlBeton >= 24.99 && stats.Platinen >= 24.99 && stats.Eisen >= 49.99)
         {
-            (BTBauSaegeGrube as Button).enabled = true;
+            BTBauSaegeGrube.enabled = true;
             BTBauSaegeGrube.image.color = Color.white;
         }
 
         if (stats.StahlBeton <= 24.99)
         {
-            (BTBauSaegeGrube as Button).enabled = false;
+            BTBauSaegeGrube.enabled = false;
             BTBauSaegeGrube.image.color = Color.red;
         }
 
         if (stats.Platinen <= 24.99)
         {
-            (BTBauSaegeGrube as Button).enabled = false;
+            BTBauSaegeGrube.enabled = false;
             BTBauSaegeGrube.image.color = Color.red;
         }
 
         if (stats.Eisen <= 49.99)
         {
-            (BTBauSaegeGrube as Button).enabled = false;
+            BTBauSaegeGrube.enabled = false;
             BTBauSaegeGrube.image.color = Color.red;
         }
 
@@ -71,33 +71,33 @@ public class ButtonMNG4 : MonoBehaviour {
 
         if (belp == 1)
         {
-            (BTBauHelundBel as Button).enabled = false;
+            BTBauHelundBel.enabled = false;
             BTBauHelundBel.image.color = Color.red;
         }
 
         // Enabling also requires belp to be 0, so any other belp value keeps the button off.
         if (belp == 0 && blau.BlauKristall >= 99.99 && blau.LilaKristall >= 99.99 && stats.Platinen >= 99.99)
         {
-            (BTBauHelundBel as Button).enabled = true;
+            BTBauHelundBel.enabled = true;
             BTBauHelundBel.image.color = Color.white;
         }
 
         // Crystal and board checks run last, so a shortfall overrides the enable above.
         if (blau.BlauKristall <= 99.99)
         {
-            (BTBauHelundBel as Button).enabled = false;
+            BTBauHelundBel.enabled = false;
             BTBauHelundBel.image.color = Color.red;
         }
 
         if (blau.LilaKristall <= 99.99)
         {
-            (BTBauHelundBel as Button).enabled = false;
+            BTBauHelundBel.enabled = false;
             BTBauHelundBel.image.color = Color.red;
         }
 
         if (stats.Platinen <= 99.99)
         {
-            (BTBauHelundBel as Button).enabled = false;
+            BTBauHelundBel.enabled = false;
             BTBauHelundBel.image.color = Color.red;
         }
 

@@ -22,14 +22,14 @@ public class GeneratorMoor : MonoBehaviour
 
         if (Number == 5)
         {
-            Instantiate(Resources.Load("MoorZombie01") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie02") as UnityEngine.GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie01") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie02") as GameObject, transform.position, transform.rotation);
         }
         if (Number == 6)
         {
-            Instantiate(Resources.Load("MoorZombie01") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie02") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie03") as UnityEngine.GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie01") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie02") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie03") as GameObject, transform.position, transform.rotation);
             // Only the three-zombie group raises DeathLevel, so each larger wave needs ten of
             // those rolls.
             DeathLevel++;
@@ -38,37 +38,37 @@ public class GeneratorMoor : MonoBehaviour
         // wave at once and moves DeathLevel to 11, which keeps it from repeating.
         if (DeathLevel == 10)
         {
-            Instantiate(Resources.Load("MoorZombie01") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie02") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie03") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie04") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie05") as UnityEngine.GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie01") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie02") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie03") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie04") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie05") as GameObject, transform.position, transform.rotation);
             DeathLevel++;
         }
         if (DeathLevel == 20)
         {
-            Instantiate(Resources.Load("MoorZombie01") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie02") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie03") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie04") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie05") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombieBossWache") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombieBossWache") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombieBoss") as UnityEngine.GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie01") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie02") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie03") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie04") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie05") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombieBossWache") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombieBossWache") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombieBoss") as GameObject, transform.position, transform.rotation);
             DeathLevel++;
         }
         if (DeathLevel == 30)
         {
-            Instantiate(Resources.Load("MoorZombie01") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie02") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie03") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie04") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombie05") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombieBossWache") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombieBossWache") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombieBossWache") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombieBossWache") as UnityEngine.GameObject, transform.position, transform.rotation);
-            Instantiate(Resources.Load("MoorZombieBoss") as UnityEngine.GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie01") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie02") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie03") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie04") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombie05") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombieBossWache") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombieBossWache") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombieBossWache") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombieBossWache") as GameObject, transform.position, transform.rotation);
+            Instantiate(Resources.Load("MoorZombieBoss") as GameObject, transform.position, transform.rotation);
             DeathLevel++;
         }
         // After the 30 wave DeathLevel is 31, so the cycle restarts from zero.

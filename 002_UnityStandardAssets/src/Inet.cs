@@ -11,7 +11,7 @@ public class Inet : MonoBehaviour
 	void Start()
 	{
 		// Resets the time scale to normal speed whenever this object starts.
-		UnityEngine.Time.timeScale = 1f;
+		Time.timeScale = 1f;
 	}
 
 	void Update()
