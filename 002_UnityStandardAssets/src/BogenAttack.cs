@@ -29,10 +29,10 @@ public class BogenAttack : MonoBehaviour
 
 
 
-        PlayerInfo sch1 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         // An arrow is spent without checking the count; BogenDMG hides the bow once it reaches
         // zero.
-        sch1.Pfeile -= 1f;
+        playerInfo.Pfeile -= 1f;
 
 
         StartCoroutine(Time());
@@ -41,11 +41,10 @@ public class BogenAttack : MonoBehaviour
         Schwerti.SetBool("BogenAttacke", true);
 
 
-        PlayerInfo wwc = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         // Every bow shot costs 0.2 water and 0.2 food and adds 0.1 WC.
-        wwc.Wasser -= .2f;
-        wwc.Essen -= .2f;
-        wwc.WC += .1f;
+        playerInfo.Wasser -= .2f;
+        playerInfo.Essen -= .2f;
+        playerInfo.WC += .1f;
 
 
     }

@@ -21,9 +21,8 @@ public class BuildAxt : MonoBehaviour
         GameObject player = GameObject.FindGameObjectWithTag("AxtObject");
         GameObject AxtManagerx = player.transform.GetChild(0).gameObject;
         AxtManagerx.gameObject.SetActive(true);
-        PlayerInfo wc = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         // Repeated builds add up, for example two builds give 500 durability.
-        wc.axtHealth += AddHealth;
+        ress.axtHealth += AddHealth;
 
     }
 }

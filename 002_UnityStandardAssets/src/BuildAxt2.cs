@@ -26,8 +26,7 @@ public class BuildAxt2 : MonoBehaviour
         GameObject player2 = GameObject.FindGameObjectWithTag("Axt2Object2");
         GameObject Axt2Manager2 = player2.transform.GetChild(0).gameObject;
         Axt2Manager2.gameObject.SetActive(true);
-        PlayerInfo wc = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        wc.axt2Health += AddHealth;
+        ress.axt2Health += AddHealth;
 
     }
 }

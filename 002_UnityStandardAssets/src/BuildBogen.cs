@@ -23,9 +23,8 @@ public class BuildBogen : MonoBehaviour
         GameObject BogenManager = player.transform.GetChild(0).gameObject;
         BogenManager.gameObject.SetActive(true);
 
-        PlayerInfo PfIn = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        PfIn.BogenLV += AddBogen;
-        PfIn.Pfeile += AddPfeile;
+        ress.BogenLV += AddBogen;
+        ress.Pfeile += AddPfeile;
 
 
 

@@ -17,8 +17,7 @@ public class BuildDynamit : MonoBehaviour
         ress.Holz -= AddHolz;
         ress.SchwarzPulver -= AddSchwarzPulver;
 
-        PlayerInfo ddd = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        ddd.Dynamit += AddDynamit;
+        ress.Dynamit += AddDynamit;
 
 
 

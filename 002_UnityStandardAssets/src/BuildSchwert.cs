@@ -20,8 +20,7 @@ public class BuildSchwert : MonoBehaviour
         GameObject player = GameObject.FindGameObjectWithTag("SchwertObject");
         GameObject SchwertObj = player.transform.GetChild(0).gameObject;
         SchwertObj.gameObject.SetActive(true);
-        PlayerInfo wc = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        wc.SchwertHealth += AddHealth;
+        ress.SchwertHealth += AddHealth;
 
     }
 }

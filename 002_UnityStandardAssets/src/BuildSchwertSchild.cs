@@ -30,8 +30,7 @@ public class BuildSchwertSchild : MonoBehaviour
         GameObject SchwertObj = player2.transform.GetChild(0).gameObject;
         SchwertObj.gameObject.SetActive(true);
 
-        PlayerInfo wc = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        wc.SchwertSchildHealth += AddHealth;
+        ress.SchwertSchildHealth += AddHealth;
 
     }
 }

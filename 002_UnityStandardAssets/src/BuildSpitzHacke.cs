@@ -20,8 +20,7 @@ public class BuildSpitzHacke : MonoBehaviour
         GameObject player = GameObject.FindGameObjectWithTag("SpitzhackeObject");
         GameObject SpitzManager = player.transform.GetChild(0).gameObject;
         SpitzManager.gameObject.SetActive(true);
-        PlayerInfo wc = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        wc.spitzHackeHealth += AddHealth;
+        ress.spitzHackeHealth += AddHealth;
 
     }
 }

@@ -15,9 +15,8 @@ public class BuyAxt : MonoBehaviour {
         // The first child of the "AxtObject" object is taken as the axe model.
         GameObject axt = axtobj.transform.GetChild(0).gameObject;
         axt.gameObject.SetActive(true);
-        PlayerInfo stats2 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        stats2.axtHealth += AddHealth;
         PlayerInfo stats = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        stats.axtHealth += AddHealth;
         // No stock check here; stone can go negative if the button is pressed anyway.
         stats.Stein -= AddStein;
     }

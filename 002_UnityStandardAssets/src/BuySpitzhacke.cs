@@ -14,9 +14,8 @@ public class BuySpitzhacke : MonoBehaviour {
         // The first child of the "SpitzhackeObject" object is taken as the pickaxe model.
         GameObject axt = axtobj.transform.GetChild(0).gameObject;
         axt.gameObject.SetActive(true);
-        PlayerInfo stats2 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        stats2.spitzHackeHealth += AddHealth;
         PlayerInfo stats = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        stats.spitzHackeHealth += AddHealth;
         // Wood is deducted without checking stock, so it can drop below zero.
         stats.Holz -= AddHolz;
     }

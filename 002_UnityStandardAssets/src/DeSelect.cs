@@ -32,19 +32,10 @@ public class DeSelect : MonoBehaviour
                     MeshRenderer mr = GetComponent<MeshRenderer>();
                     mr.enabled = false;
 
-                    Animator anim;
-                    anim = transform.parent.GetComponent<Animator>();
+                    Animator anim = transform.parent.GetComponent<Animator>();
 
-                    bool walking;
-                    walking = false;
-
-                    float h;
-
-                    // Walking is always false here, so the speed value is set to 0, which stops
-                    // the walk animation.
-                    h = walking ? 1f : 0f;
-
-                    anim.SetFloat("SpeedPersend", h);
+                    // A speed of 0 stops the walk animation.
+                    anim.SetFloat("SpeedPersend", 0f);
 
                 }
             }

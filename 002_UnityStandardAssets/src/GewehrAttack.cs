@@ -19,18 +19,16 @@ public class GewehrAttack : MonoBehaviour
         GameObject Player = GameObject.FindGameObjectWithTag("GewehrObject");
         GameObject Gm = Player.transform.GetChild(0).gameObject;
         Gm.gameObject.SetActive(true);
-        PlayerInfo Schub = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         // Each shot costs 2 ammunition; nothing here checks the count first, so it can go below
         // zero.
-        Schub.Munition -= 2;
+        playerInfo.Munition -= 2;
         StartCoroutine(Time());
         Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent<Animator>();
         playerAnimator.SetBool("GewehrAttacke", true);
-        PlayerInfo Needs = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-
-        Needs.Wasser -= 0.2f;
-        Needs.Essen -= 0.2f;
-        Needs.WC += 0.1f;
+        playerInfo.Wasser -= 0.2f;
+        playerInfo.Essen -= 0.2f;
+        playerInfo.WC += 0.1f;
     }
     IEnumerator Time()
     {

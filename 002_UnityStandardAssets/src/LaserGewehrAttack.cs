@@ -27,18 +27,17 @@ public class LaserGewehrAttack : MonoBehaviour
         GameObject LaserGewehrAttackStart = LaserGewehrObject.transform.GetChild(0).gameObject;
         LaserGewehrAttackStart.gameObject.SetActive(true);
 
-        PlayerInfo ressorcen2 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        ressorcen2.LaserMunition -= 1;
+        PlayerInfo ressorcen = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        ressorcen.LaserMunition -= 1;
 
         StartCoroutine(Time());
 
         Animator animatorWaffenOutfit = GameObject.FindWithTag("Player").GetComponent<Animator>();
         animatorWaffenOutfit.SetBool("GewehrAttacke", true);
 
-        PlayerInfo ressorcen1 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        ressorcen1.Wasser -= .2f;
-        ressorcen1.Essen -= .2f;
-        ressorcen1.WC += .1f;
+        ressorcen.Wasser -= .2f;
+        ressorcen.Essen -= .2f;
+        ressorcen.WC += .1f;
     }
 
     /// <summary>

@@ -24,19 +24,18 @@ public class LaserRevolverAttack : MonoBehaviour
         GameObject LaserRevolverAttackStart = LaserRevolverObject.transform.GetChild(0).gameObject;
         LaserRevolverAttackStart.gameObject.SetActive(true);
 
-        PlayerInfo ressorcen2 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        PlayerInfo ressorcen = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         // No ammo check is made, so the count can go negative.
-        ressorcen2.PlasmaMunition -= 1;
+        ressorcen.PlasmaMunition -= 1;
 
         StartCoroutine(Time());
 
         Animator animatorWaffenOutfit = GameObject.FindWithTag("Player").GetComponent<Animator>();
         animatorWaffenOutfit.SetBool("RevolverAttacke", true);
 
-        PlayerInfo ressorcen1 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        ressorcen1.Wasser -= .2f;
-        ressorcen1.Essen -= .2f;
-        ressorcen1.WC += .1f;
+        ressorcen.Wasser -= .2f;
+        ressorcen.Essen -= .2f;
+        ressorcen.WC += .1f;
     }
 
     IEnumerator Time()

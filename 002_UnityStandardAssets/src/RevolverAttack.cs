@@ -31,15 +31,14 @@ public class RevolverAttack : MonoBehaviour
 
         Collider.gameObject.SetActive(true);
 
-        PlayerInfo info1 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        info1.Munition -= 1;
+        PlayerInfo info = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        info.Munition -= 1;
 
         StartCoroutine(Time());
 
         Animator animator1 = GameObject.FindWithTag("Player").GetComponent<Animator>();
         animator1.SetBool("RevolverAttacke", true);
 
-        PlayerInfo info = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         info.Wasser -= 0.2f;
         info.Essen -= 0.2f;
         info.WC += 0.1f;

@@ -207,8 +207,7 @@ public class RobotSpinne1Health : MonoBehaviour
         PlayerInfo info = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         info.Kills += 1;
         StartCoroutine(Time2());
-        GameObject Object1 = SpinnenRest;
-        Instantiate(Object1, transform.position, transform.rotation);
+        Instantiate(SpinnenRest, transform.position, transform.rotation);
     }
 
     IEnumerator Time2()

@@ -30,10 +30,9 @@ public class SaegeGewehrAttack : MonoBehaviour
         Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent<Animator>();
         playerAnimator.SetBool("SchrottAttacke", true); 
 
-        PlayerInfo playerInfo1 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        playerInfo1.Wasser -= 0.2f;
-        playerInfo1.Essen -= 0.2f;
-        playerInfo1.WC += 0.1f;
+        playerInfo.Wasser -= 0.2f;
+        playerInfo.Essen -= 0.2f;
+        playerInfo.WC += 0.1f;
     }
     IEnumerator Time()
     {

@@ -15,10 +15,9 @@ public class SpinnenEiAttack : MonoBehaviour
         playerInfo.SpinnenEier -= 1;
         Animator player2 = GameObject.FindWithTag("Player").GetComponent < Animator>();
         player2.SetBool("Werfen", true);
-        PlayerInfo player1 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        player1.Wasser -= 0.2f;
-        player1.Essen -= 0.2f;
-        player1.WC += 0.1f;
+        playerInfo.Wasser -= 0.2f;
+        playerInfo.Essen -= 0.2f;
+        playerInfo.WC += 0.1f;
     }
 
      IEnumerator Time()

@@ -49,10 +49,8 @@ public class VirtualJoystick : MonoBehaviour, IDragHandler, IPointerUpHandler, I
 
         Animator animator = GameObject.FindWithTag("Player").GetComponent<Animator>();
 
-        bool b = true;
-        // Always 5; the animator gets a running speed while pressed.
-        float toggleSpeed = b ? 5f : 0f;
-        animator.SetFloat("SpeedPersend", toggleSpeed);
+        // The animator gets a running speed while pressed.
+        animator.SetFloat("SpeedPersend", 5f);
 
     }
 
@@ -66,9 +64,7 @@ public class VirtualJoystick : MonoBehaviour, IDragHandler, IPointerUpHandler, I
 
         Animator animator = GameObject.FindWithTag("Player").GetComponent<Animator>();
 
-        bool b = false;
-        float toggleSpeed = b ? 5f : 0f;
-        animator.SetFloat("SpeedPersend", toggleSpeed);
+        animator.SetFloat("SpeedPersend", 0f);
 
     }
 

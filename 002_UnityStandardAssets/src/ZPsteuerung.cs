@@ -30,8 +30,6 @@ public class ZPsteuerung : MonoBehaviour
 
         transform.Translate(transform.forward * z * walkSpeed * Time.deltaTime, Space.World);
 
-        float aZ = mouse ? 1f : 0.5f;
-        float animZ = aZ * normalized.magnitude;
-        animator.SetFloat("Z01", animZ);
+        animator.SetFloat("Z01", z);
     }
 }
