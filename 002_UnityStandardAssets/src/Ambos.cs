@@ -20,44 +20,44 @@ public class Ambos : MonoBehaviour {
     int AddRuestung02Health = 20000;
 
 	public void RepairAxt(){
-		PlayerInfo axt = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
-		axt.axtHealth += AddAxtHealth;
+		PlayerInfo playerInfo = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
+		playerInfo.axtHealth += AddAxtHealth;
 	}
 	public void RepairSpitzhacke(){
-		PlayerInfo spitz = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
-		spitz.spitzHackeHealth += AddSpitzhackeHealth;
+		PlayerInfo playerInfo = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
+		playerInfo.spitzHackeHealth += AddSpitzhackeHealth;
 	}
 	public void RepairSchwert(){
-		PlayerInfo spitz = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
-		spitz.SchwertHealth += AddSchwertHealth;
+		PlayerInfo playerInfo = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
+		playerInfo.SchwertHealth += AddSchwertHealth;
 	}
 	public void RepairSchwertSchild(){
-		PlayerInfo spitz = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
-		spitz.SchwertSchildHealth += AddSchildHealth;
+		PlayerInfo playerInfo = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
+		playerInfo.SchwertSchildHealth += AddSchildHealth;
 	}
     public void RepairHelm01()
     {
-        PlayerInfo spitz = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        spitz.Helm01Health += AddHelm01Health;
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        playerInfo.Helm01Health += AddHelm01Health;
     }
     public void RepairHelm02()
     {
-        PlayerInfo spitz = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        spitz.Helm02Health += AddHelm02Health;
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        playerInfo.Helm02Health += AddHelm02Health;
     }
     public void RepairBauHelm()
     {
-        PlayerInfo spitz = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        spitz.BauHelmHealth += AddBauHelmHealth;
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        playerInfo.BauHelmHealth += AddBauHelmHealth;
     }
     public void RepairRuestung01()
     {
-        PlayerInfo spitz = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        spitz.Ruestung01Health += AddRuestung01Health;
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        playerInfo.Ruestung01Health += AddRuestung01Health;
     }
     public void RepairRuestung02()
     {
-        PlayerInfo spitz = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        spitz.Ruestung02Health += AddRuestung02Health;
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        playerInfo.Ruestung02Health += AddRuestung02Health;
     }
 }

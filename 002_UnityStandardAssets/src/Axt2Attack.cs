@@ -6,11 +6,11 @@ public class Axt2Attack : MonoBehaviour {
 
 	public void DeactivateAttack()  
 	{
-		GameObject swordobj = GameObject.FindGameObjectWithTag ("Axt2Object");
-		GameObject axt = swordobj.transform.GetChild (0).gameObject;
+		GameObject axtObj = GameObject.FindGameObjectWithTag ("Axt2Object");
+		GameObject axt = axtObj.transform.GetChild (0).gameObject;
 		axt.gameObject.SetActive(false);
-		GameObject swordobj2 = GameObject.FindGameObjectWithTag ("Axt2Object2");
-		GameObject axt2 = swordobj2.transform.GetChild (0).gameObject;
+		GameObject axtObj2 = GameObject.FindGameObjectWithTag ("Axt2Object2");
+		GameObject axt2 = axtObj2.transform.GetChild (0).gameObject;
 		axt2.gameObject.SetActive(false);
 	}
 
@@ -20,11 +20,11 @@ public class Axt2Attack : MonoBehaviour {
 	/// </summary>
 	public void ClickAttack()  
 	{
-		GameObject swordobj = GameObject.FindGameObjectWithTag ("Axt2Object");
-		GameObject axt = swordobj.transform.GetChild (0).gameObject;
+		GameObject axtObj = GameObject.FindGameObjectWithTag ("Axt2Object");
+		GameObject axt = axtObj.transform.GetChild (0).gameObject;
 		axt.gameObject.SetActive(true);
-		GameObject swordobj2 = GameObject.FindGameObjectWithTag ("Axt2Object2");
-		GameObject axt2 = swordobj2.transform.GetChild (0).gameObject;
+		GameObject axtObj2 = GameObject.FindGameObjectWithTag ("Axt2Object2");
+		GameObject axt2 = axtObj2.transform.GetChild (0).gameObject;
 		axt2.gameObject.SetActive(true);
 		// Each click costs 0.2 Wasser and 0.2 Essen and adds 0.1 WC, so ten clicks cost 2 of each.
 		Animator anim = GameObject.FindWithTag ("Player").GetComponent<Animator> ();

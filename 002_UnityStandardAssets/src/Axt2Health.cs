@@ -8,13 +8,13 @@ public class Axt2Health : MonoBehaviour {
 	/// ClickAttack shows them.
 	/// </summary>
 	void Update(){
-		PlayerInfo schwert = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-		if(schwert.axt2Health <= 0){
-			GameObject swordobj = GameObject.FindGameObjectWithTag ("Axt2Object");
-			GameObject axt = swordobj.transform.GetChild (0).gameObject;
+		PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+		if(playerInfo.axt2Health <= 0){
+			GameObject axtObj = GameObject.FindGameObjectWithTag ("Axt2Object");
+			GameObject axt = axtObj.transform.GetChild (0).gameObject;
 			axt.gameObject.SetActive(false);
-			GameObject swordobj2 = GameObject.FindGameObjectWithTag ("Axt2Object2");
-			GameObject axt2 = swordobj2.transform.GetChild (0).gameObject;
+			GameObject axtObj2 = GameObject.FindGameObjectWithTag ("Axt2Object2");
+			GameObject axt2 = axtObj2.transform.GetChild (0).gameObject;
 			axt2.gameObject.SetActive(false);
 
 		}
@@ -26,20 +26,20 @@ public class Axt2Health : MonoBehaviour {
 	{
 		if (col.gameObject.CompareTag("Baum"))
 		{
-			PlayerInfo schwert = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-			schwert.axt2Health--;
+			PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+			playerInfo.axt2Health--;
 			SoundEffect.GetComponent<AudioSource>().enabled = true;
 			StartCoroutine(Time1());
 		}
 		if (col.gameObject.CompareTag("Zombie"))
 		{
-			PlayerInfo schwert = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-			schwert.axt2Health -= 2;
+			PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+			playerInfo.axt2Health -= 2;
 		}
 		if (col.gameObject.CompareTag("Ratte"))
 		{
-			PlayerInfo schwert = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-			schwert.axt2Health -= 1;
+			PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+			playerInfo.axt2Health -= 1;
 		}
 	}
 	/// <summary>

@@ -6,9 +6,9 @@ public class AxtAttack : MonoBehaviour {
 
 	public void DeactivateAttack()  
 	{
-		GameObject swordobj = GameObject.FindGameObjectWithTag ("AxtObject");
-		GameObject sword = swordobj.transform.GetChild (0).gameObject;
-		sword.gameObject.SetActive(false);
+		GameObject axtObj = GameObject.FindGameObjectWithTag ("AxtObject");
+		GameObject axt = axtObj.transform.GetChild (0).gameObject;
+		axt.gameObject.SetActive(false);
 	}
 
 
@@ -18,9 +18,9 @@ public class AxtAttack : MonoBehaviour {
 	/// </summary>
 	public void ClickAttack()  
 	{
-		GameObject swordobj = GameObject.FindGameObjectWithTag ("AxtObject");
-		GameObject sword = swordobj.transform.GetChild (0).gameObject;
-		sword.gameObject.SetActive(true);
+		GameObject axtObj = GameObject.FindGameObjectWithTag ("AxtObject");
+		GameObject axt = axtObj.transform.GetChild (0).gameObject;
+		axt.gameObject.SetActive(true);
 		Animator anim = GameObject.FindWithTag ("Player").GetComponent<Animator> ();
 		anim.SetBool ("WerkzeugAttacke", true);
 		PlayerInfo health = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();

@@ -7,11 +7,11 @@ public class AxtHealth : MonoBehaviour {
 	/// Every frame at zero or below, the blade is hidden, overriding ClickAttack.
 	/// </summary>
 	void Update(){
-		PlayerInfo schwert = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-		if(schwert.axtHealth <= 0){
-			GameObject swordobj = GameObject.FindGameObjectWithTag ("AxtObject");
-			GameObject sword = swordobj.transform.GetChild (0).gameObject;
-			sword.gameObject.SetActive(false);
+		PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+		if(playerInfo.axtHealth <= 0){
+			GameObject axtObj = GameObject.FindGameObjectWithTag ("AxtObject");
+			GameObject axt = axtObj.transform.GetChild (0).gameObject;
+			axt.gameObject.SetActive(false);
 
 		}
 	}
@@ -23,20 +23,20 @@ public class AxtHealth : MonoBehaviour {
 	{
 		if (col.gameObject.CompareTag("Baum"))
 		{
-			PlayerInfo schwert = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-			schwert.axtHealth--;
+			PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+			playerInfo.axtHealth--;
 			SoundEffect.GetComponent<AudioSource>().enabled = true;
 			StartCoroutine(Time1());
 		}
 		if (col.gameObject.CompareTag("Zombie"))
 		{
-			PlayerInfo schwert = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-			schwert.axtHealth -= 2;
+			PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+			playerInfo.axtHealth -= 2;
 		}
 		if (col.gameObject.CompareTag("Ratte"))
 		{
-			PlayerInfo schwert = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-			schwert.axtHealth -= 1;
+			PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+			playerInfo.axtHealth -= 1;
 		}
 	}
 	IEnumerator Time1(){

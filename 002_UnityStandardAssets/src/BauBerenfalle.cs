@@ -11,8 +11,8 @@ public class BauBerenfalle : MonoBehaviour {
 	/// the panel.
 	/// </summary>
 	public void ClickOk() {
-		PlayerInfo Holz = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
-		Holz.Stahl -= AddStahl;
+		PlayerInfo ress = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
+		ress.Stahl -= AddStahl;
 		Instantiate (Berenfalle, transform.position, transform.rotation);
 		ObjBauBerenfalle.SetActive (false);
 		// GameObject.Find sees only active objects, so the panel must still be active here.

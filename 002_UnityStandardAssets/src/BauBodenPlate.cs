@@ -20,8 +20,8 @@ public class BauBodenPlate : MonoBehaviour {
 	/// spawned.
 	/// </summary>
 	public void ClickOk() {
-		PlayerInfo Holz = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
-		Holz.Stein -= AddStein;
+		PlayerInfo ress = GameObject.FindWithTag ("Player").GetComponent<PlayerInfo> ();
+		ress.Stein -= AddStein;
 
 		if (SteinBodenPlate == true) {
 			Instantiate (RessSteinBodenPlate, transform.position, transform.rotation);

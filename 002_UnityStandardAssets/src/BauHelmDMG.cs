@@ -14,19 +14,19 @@ public class BauHelmDMG : MonoBehaviour
 
 
         //PlayerInfo gekriegteSchäden aus Skript holen und darauf rechnen
-        PlayerInfo mything = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         //Zeigt die Life-Value vom BauHelm im UI 
         Text life = GameObject.Find("BauHelmHealthText").GetComponent<Text>();
         // The text is set before clamping, so it shows the value as it stood before this frame's
         // clamp.
-        life.text = " " + mything.BauHelmHealth;
+        life.text = " " + playerInfo.BauHelmHealth;
         //Damit die Health vom BauHelm nicht höher als BauHelmmaxHealth werden kann 
-        mything.BauHelmHealth = Mathf.Min(mything.BauHelmHealth, mything.BauHelmmaxHealth);
+        playerInfo.BauHelmHealth = Mathf.Min(playerInfo.BauHelmHealth, playerInfo.BauHelmmaxHealth);
         //Deactivate BauHelm, wenn Health <= 0 ist
-        if (mything.BauHelmHealth <= 0)
+        if (playerInfo.BauHelmHealth <= 0)
         {
             // Pins health at 0 so further hits cannot push it negative.
-            mything.BauHelmHealth = 0;
+            playerInfo.BauHelmHealth = 0;
             GameObject Gmobj = GameObject.FindGameObjectWithTag("BauHelmObject");
             // Hides only child 0, so the BauHelmObject itself stays active and is still found by
             // tag next frame.
@@ -42,20 +42,20 @@ public class BauHelmDMG : MonoBehaviour
     {
         if (col.gameObject.CompareTag("Zombie"))
         {
-            PlayerInfo mything = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-            mything.BauHelmHealth = mything.BauHelmHealth - 1;
-            mything.Wasser = mything.Wasser - 0.05f;
-            mything.Essen = mything.Essen - 0.05f;
-            mything.WC = mything.WC + 0.05f;
+            PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+            playerInfo.BauHelmHealth = playerInfo.BauHelmHealth - 1;
+            playerInfo.Wasser = playerInfo.Wasser - 0.05f;
+            playerInfo.Essen = playerInfo.Essen - 0.05f;
+            playerInfo.WC = playerInfo.WC + 0.05f;
 
         }
         if (col.gameObject.CompareTag("Ratte"))
         {
-            PlayerInfo mything = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-            mything.BauHelmHealth = mything.BauHelmHealth - 1;
-            mything.Wasser = mything.Wasser - 0.05f;
-            mything.Essen = mything.Essen - 0.05f;
-            mything.WC = mything.WC + 0.05f;
+            PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+            playerInfo.BauHelmHealth = playerInfo.BauHelmHealth - 1;
+            playerInfo.Wasser = playerInfo.Wasser - 0.05f;
+            playerInfo.Essen = playerInfo.Essen - 0.05f;
+            playerInfo.WC = playerInfo.WC + 0.05f;
 
         }
 
@@ -68,8 +68,8 @@ public class BauHelmDMG : MonoBehaviour
     {
         if (col.gameObject.CompareTag("DynamitDMG"))
         {
-            PlayerInfo mything = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-            mything.BauHelmHealth = mything.BauHelmHealth - 5;
+            PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+            playerInfo.BauHelmHealth = playerInfo.BauHelmHealth - 5;
 
         }
     }

@@ -24,8 +24,8 @@ public class Bett : MonoBehaviour
             // children breaks this.
             GameObject SchlafSound = player.transform.GetChild(4).gameObject;
             SchlafSound.SetActive(true);
-            Animator paniator = GameObject.FindWithTag("Player").GetComponent<Animator>();
-            paniator.SetBool("Liegen", true);
+            Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent<Animator>();
+            playerAnimator.SetBool("Liegen", true);
             MeshRenderer mr = GetComponent<MeshRenderer>();
             mr.enabled = false;
         }
@@ -42,8 +42,8 @@ public class Bett : MonoBehaviour
             // Time.timeScale is global, so resetting it to 1 affects the whole game, not only this
             // bed.
             Time.timeScale = 1;
-            Animator paniator = GameObject.FindWithTag("Player").GetComponent<Animator>();
-            paniator.SetBool("Liegen", false);
+            Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent<Animator>();
+            playerAnimator.SetBool("Liegen", false);
             MeshRenderer mr = GetComponent<MeshRenderer>();
             mr.enabled = true;
         }
@@ -63,8 +63,8 @@ public class Bett : MonoBehaviour
             // immediate re-enable below.
             StartCoroutine(Back());
             Time.timeScale = 1;
-            Animator paniator = GameObject.FindWithTag("Player").GetComponent<Animator>();
-            paniator.SetBool("Liegen", false);
+            Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent<Animator>();
+            playerAnimator.SetBool("Liegen", false);
             MeshRenderer mr = GetComponent<MeshRenderer>();
             mr.enabled = true;
         }

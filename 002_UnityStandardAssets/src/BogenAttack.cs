@@ -15,16 +15,16 @@ public class BogenAttack : MonoBehaviour
     public void DeactivateAttack()
     {
 
-        GameObject player = GameObject.FindGameObjectWithTag("BogenObject");
-        GameObject BogenManager = player.transform.GetChild(0).gameObject;
+        GameObject bogenObject = GameObject.FindGameObjectWithTag("BogenObject");
+        GameObject BogenManager = bogenObject.transform.GetChild(0).gameObject;
         BogenManager.gameObject.SetActive(false);
     }
 
     public void ClickAttack()
     {
 
-        GameObject player = GameObject.FindGameObjectWithTag("BogenObject");
-        GameObject BogenManager = player.transform.GetChild(0).gameObject;
+        GameObject bogenObject = GameObject.FindGameObjectWithTag("BogenObject");
+        GameObject BogenManager = bogenObject.transform.GetChild(0).gameObject;
         BogenManager.gameObject.SetActive(true);
 
 
@@ -35,10 +35,10 @@ public class BogenAttack : MonoBehaviour
         playerInfo.Pfeile -= 1f;
 
 
-        StartCoroutine(Time());
+        StartCoroutine(ShootArrow());
 
-        Animator Schwerti = GameObject.FindWithTag("Player").GetComponent<Animator>();
-        Schwerti.SetBool("BogenAttacke", true);
+        Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent<Animator>();
+        playerAnimator.SetBool("BogenAttacke", true);
 
 
         // Every bow shot costs 0.2 water and 0.2 food and adds 0.1 WC.
@@ -48,10 +48,7 @@ public class BogenAttack : MonoBehaviour
 
 
     }
-    /// <summary>
-    /// The name Time hides UnityEngine.Time inside this class.
-    /// </summary>
-    IEnumerator Time()
+    IEnumerator ShootArrow()
     {
 
         yield return new WaitForSeconds(.3f);

@@ -8,12 +8,12 @@ public class BogenDMG : MonoBehaviour
     void Update()
     {
 
-        PlayerInfo Pf3 = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        if (Pf3.Pfeile <= 0)
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        if (playerInfo.Pfeile <= 0)
         {
 
-            GameObject player = GameObject.FindGameObjectWithTag("BogenObject");
-            GameObject BogenManager = player.transform.GetChild(0).gameObject;
+            GameObject bogenObject = GameObject.FindGameObjectWithTag("BogenObject");
+            GameObject BogenManager = bogenObject.transform.GetChild(0).gameObject;
             BogenManager.gameObject.SetActive(false);
 
 

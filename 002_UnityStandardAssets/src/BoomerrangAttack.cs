@@ -14,13 +14,13 @@ public class BoomerrangAttack : MonoBehaviour
 
         StartCoroutine(Time());
 
-        Animator Schwerti = GameObject.FindWithTag("Player").GetComponent<Animator>();
-        Schwerti.SetBool("Werfen", true);
+        Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent<Animator>();
+        playerAnimator.SetBool("Werfen", true);
 
-        PlayerInfo wwc = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-        wwc.Wasser -= .2f;
-        wwc.Essen -= .2f;
-        wwc.WC += .1f;
+        PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+        playerInfo.Wasser -= .2f;
+        playerInfo.Essen -= .2f;
+        playerInfo.WC += .1f;
 
 
     }

@@ -18,9 +18,9 @@ public class BuildAxt : MonoBehaviour
         ress.Eisen -= AddEisen;
 
 
-        GameObject player = GameObject.FindGameObjectWithTag("AxtObject");
-        GameObject AxtManagerx = player.transform.GetChild(0).gameObject;
-        AxtManagerx.gameObject.SetActive(true);
+        GameObject axtObject = GameObject.FindGameObjectWithTag("AxtObject");
+        GameObject AxtManager = axtObject.transform.GetChild(0).gameObject;
+        AxtManager.gameObject.SetActive(true);
         // Repeated builds add up, for example two builds give 500 durability.
         ress.axtHealth += AddHealth;
 

@@ -18,13 +18,13 @@ public class BuildAxt2 : MonoBehaviour
         ress.Eisen -= AddEisen;
 
 
-        GameObject player = GameObject.FindGameObjectWithTag("Axt2Object");
-        GameObject Axt2Manager = player.transform.GetChild(0).gameObject;
+        GameObject axt2Object = GameObject.FindGameObjectWithTag("Axt2Object");
+        GameObject Axt2Manager = axt2Object.transform.GetChild(0).gameObject;
         Axt2Manager.gameObject.SetActive(true);
 
         // Both objects tagged "Axt2Object" and "Axt2Object2" must exist or this throws.
-        GameObject player2 = GameObject.FindGameObjectWithTag("Axt2Object2");
-        GameObject Axt2Manager2 = player2.transform.GetChild(0).gameObject;
+        GameObject axt2Object2 = GameObject.FindGameObjectWithTag("Axt2Object2");
+        GameObject Axt2Manager2 = axt2Object2.transform.GetChild(0).gameObject;
         Axt2Manager2.gameObject.SetActive(true);
         ress.axt2Health += AddHealth;
 

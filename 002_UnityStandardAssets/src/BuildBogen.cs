@@ -19,8 +19,8 @@ public class BuildBogen : MonoBehaviour
         ress.Blood -= AddBlood;
 
 
-        GameObject player = GameObject.FindGameObjectWithTag("BogenObject");
-        GameObject BogenManager = player.transform.GetChild(0).gameObject;
+        GameObject bogenObject = GameObject.FindGameObjectWithTag("BogenObject");
+        GameObject BogenManager = bogenObject.transform.GetChild(0).gameObject;
         BogenManager.gameObject.SetActive(true);
 
         ress.BogenLV += AddBogen;

@@ -25,8 +25,8 @@ public class BuildPfeile : MonoBehaviour
 
 
         // Shows the bow again, since BogenDMG hid it when the arrows ran out.
-        GameObject player = GameObject.FindGameObjectWithTag("BogenObject");
-        GameObject BogenManager = player.transform.GetChild(0).gameObject;
+        GameObject bogenObject = GameObject.FindGameObjectWithTag("BogenObject");
+        GameObject BogenManager = bogenObject.transform.GetChild(0).gameObject;
         BogenManager.gameObject.SetActive(true);
 
 

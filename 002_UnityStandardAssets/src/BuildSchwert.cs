@@ -17,8 +17,8 @@ public class BuildSchwert : MonoBehaviour
         ress.Stahl -= AddStahl;
 
 
-        GameObject player = GameObject.FindGameObjectWithTag("SchwertObject");
-        GameObject SchwertObj = player.transform.GetChild(0).gameObject;
+        GameObject schwertObject = GameObject.FindGameObjectWithTag("SchwertObject");
+        GameObject SchwertObj = schwertObject.transform.GetChild(0).gameObject;
         SchwertObj.gameObject.SetActive(true);
         ress.SchwertHealth += AddHealth;
 

@@ -21,13 +21,13 @@ public class BuildSchwertSchild : MonoBehaviour
         ress.Stahl -= AddStahl;
 
 
-        GameObject player1 = GameObject.FindGameObjectWithTag("SchildObject");
-        GameObject SchildObj = player1.transform.GetChild(0).gameObject;
+        GameObject schildObject = GameObject.FindGameObjectWithTag("SchildObject");
+        GameObject SchildObj = schildObject.transform.GetChild(0).gameObject;
         SchildObj.gameObject.SetActive(true);
 
         // The objects tagged "SchildObject" and "Schwert2Object" must both exist or this throws.
-        GameObject player2 = GameObject.FindGameObjectWithTag("Schwert2Object");
-        GameObject SchwertObj = player2.transform.GetChild(0).gameObject;
+        GameObject schwert2Object = GameObject.FindGameObjectWithTag("Schwert2Object");
+        GameObject SchwertObj = schwert2Object.transform.GetChild(0).gameObject;
         SchwertObj.gameObject.SetActive(true);
 
         ress.SchwertSchildHealth += AddHealth;

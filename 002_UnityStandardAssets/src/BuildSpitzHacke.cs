@@ -17,8 +17,8 @@ public class BuildSpitzHacke : MonoBehaviour
         ress.Eisen -= AddEisen;
 
 
-        GameObject player = GameObject.FindGameObjectWithTag("SpitzhackeObject");
-        GameObject SpitzManager = player.transform.GetChild(0).gameObject;
+        GameObject spitzhackeObject = GameObject.FindGameObjectWithTag("SpitzhackeObject");
+        GameObject SpitzManager = spitzhackeObject.transform.GetChild(0).gameObject;
         SpitzManager.gameObject.SetActive(true);
         ress.spitzHackeHealth += AddHealth;
 

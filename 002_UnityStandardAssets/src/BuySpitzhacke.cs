@@ -10,10 +10,10 @@ public class BuySpitzhacke : MonoBehaviour {
     /// </summary>
     public void kaufSpitzhacke()
     {
-        GameObject axtobj = GameObject.FindGameObjectWithTag("SpitzhackeObject");
+        GameObject spitzhackeObj = GameObject.FindGameObjectWithTag("SpitzhackeObject");
         // The first child of the "SpitzhackeObject" object is taken as the pickaxe model.
-        GameObject axt = axtobj.transform.GetChild(0).gameObject;
-        axt.gameObject.SetActive(true);
+        GameObject spitzhacke = spitzhackeObj.transform.GetChild(0).gameObject;
+        spitzhacke.gameObject.SetActive(true);
         PlayerInfo stats = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         stats.spitzHackeHealth += AddHealth;
         // Wood is deducted without checking stock, so it can drop below zero.

@@ -6,7 +6,7 @@ using UnityEngine.AI;
 /// </summary>
 public class CharacterAnimator : MonoBehaviour
 {
-    private const float LookMotionAnimationSmoothTime = 0.1f;
+    private const float LocomotionAnimationSmoothTime = 0.1f;
 
     private NavMeshAgent agent;
     private Animator animator;
@@ -24,6 +24,6 @@ public class CharacterAnimator : MonoBehaviour
         // Gives a ratio of zero at rest and about one at full agent speed; a speed of zero divides
         // by zero.
         float speedPercent = agent.velocity.magnitude / agent.speed;
-        animator.SetFloat("SpeedPersend", speedPercent, LookMotionAnimationSmoothTime, Time.deltaTime);
+        animator.SetFloat("SpeedPersend", speedPercent, LocomotionAnimationSmoothTime, Time.deltaTime);
     }
 }

@@ -22,9 +22,9 @@ public class ErnteWasser : MonoBehaviour {
 
             // Needs an object tagged "GlassObject" with a child; its first child is the glass
             // shown while drinking.
-            GameObject a1 = GameObject.FindGameObjectWithTag("GlassObject");
-            GameObject ab = a1.transform.GetChild(0).gameObject;
-            ab.gameObject.SetActive(true);
+            GameObject glassHolder = GameObject.FindGameObjectWithTag("GlassObject");
+            GameObject glass = glassHolder.transform.GetChild(0).gameObject;
+            glass.gameObject.SetActive(true);
 
     
         }
@@ -37,9 +37,9 @@ public class ErnteWasser : MonoBehaviour {
             anim.SetBool("Trinken", false);
 
 
-            GameObject a1 = GameObject.FindGameObjectWithTag("GlassObject");
-            GameObject ab = a1.transform.GetChild(0).gameObject;
-            ab.gameObject.SetActive(false);
+            GameObject glassHolder = GameObject.FindGameObjectWithTag("GlassObject");
+            GameObject glass = glassHolder.transform.GetChild(0).gameObject;
+            glass.gameObject.SetActive(false);
         }
     }
 

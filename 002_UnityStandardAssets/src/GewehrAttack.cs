@@ -10,14 +10,14 @@ public class GewehrAttack : MonoBehaviour
     {
         // Assumes the first child of the GewehrObject holder is the attack object that ClickAttack
         // switches on.
-        GameObject Player = GameObject.FindGameObjectWithTag("GewehrObject");
-        GameObject Gm = Player.transform.GetChild(0).gameObject;
+        GameObject gewehrObject = GameObject.FindGameObjectWithTag("GewehrObject");
+        GameObject Gm = gewehrObject.transform.GetChild(0).gameObject;
         Gm.gameObject.SetActive(false);
     }
     public void ClickAttack()
     {
-        GameObject Player = GameObject.FindGameObjectWithTag("GewehrObject");
-        GameObject Gm = Player.transform.GetChild(0).gameObject;
+        GameObject gewehrObject = GameObject.FindGameObjectWithTag("GewehrObject");
+        GameObject Gm = gewehrObject.transform.GetChild(0).gameObject;
         Gm.gameObject.SetActive(true);
         PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         // Each shot costs 2 ammunition; nothing here checks the count first, so it can go below

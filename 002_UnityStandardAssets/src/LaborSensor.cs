@@ -14,11 +14,11 @@ public class LaborSensor : MonoBehaviour
 
         if (col.gameObject.CompareTag("Player"))
         {
-            ZDocFinder w = transform.parent.GetComponent<ZDocFinder>();
-            w.enabled = false;
+            ZDocFinder zDocFinder = transform.parent.GetComponent<ZDocFinder>();
+            zDocFinder.enabled = false;
 
-            Finder wh = transform.parent.GetComponent<Finder>();
-            wh.enabled = true;
+            Finder finder = transform.parent.GetComponent<Finder>();
+            finder.enabled = true;
         }
 
     }

@@ -49,8 +49,8 @@ public class LaborZombieSpawn : MonoBehaviour
         {
             Instantiate(Resources.Load("ZombieDoc") as GameObject, gameObject.transform.position, gameObject.transform.rotation);
 
-            LaborNestLimit likenest = laborNester.GetComponent<LaborNestLimit>();
-            likenest.limitPunkte ++;
+            LaborNestLimit nestlimit = laborNester.GetComponent<LaborNestLimit>();
+            nestlimit.limitPunkte ++;
 
         }
 
@@ -58,24 +58,24 @@ public class LaborZombieSpawn : MonoBehaviour
         {
             Instantiate(Resources.Load("ZombieDoc2") as GameObject, gameObject.transform.position, gameObject.transform.rotation);
 
-            LaborNestLimit likenest = laborNester.GetComponent<LaborNestLimit>();
-            likenest.limitPunkte ++;
+            LaborNestLimit nestlimit = laborNester.GetComponent<LaborNestLimit>();
+            nestlimit.limitPunkte ++;
         }
 
         if (Number == 3)
         {
             Instantiate(Resources.Load("ZombieDoc3") as GameObject, gameObject.transform.position, gameObject.transform.rotation);
 
-            LaborNestLimit likenest = laborNester.GetComponent<LaborNestLimit>();
-            likenest.limitPunkte ++;
+            LaborNestLimit nestlimit = laborNester.GetComponent<LaborNestLimit>();
+            nestlimit.limitPunkte ++;
         }
 
         if (Number == 4)
         {
             Instantiate(Resources.Load("ZombieDoc4") as GameObject, gameObject.transform.position, gameObject.transform.rotation);
 
-            LaborNestLimit likenest = laborNester.GetComponent<LaborNestLimit>();
-            likenest.limitPunkte ++;
+            LaborNestLimit nestlimit = laborNester.GetComponent<LaborNestLimit>();
+            nestlimit.limitPunkte ++;
         }
     }
 }

@@ -37,8 +37,8 @@ public class Lesen : SaveAbleObject
 	    {
              
 
-            GameObject zombieGui =  GameObject.FindGameObjectWithTag ("LesenPanel");
-            GameObject  Panel = zombieGui.transform.GetChild(0).gameObject; 
+            GameObject lesenGui =  GameObject.FindGameObjectWithTag ("LesenPanel");
+            GameObject  Panel = lesenGui.transform.GetChild(0).gameObject; 
             Panel.gameObject.SetActive(true);
       
            // Keeps the bar fill at 1 or below. Level-up resets at 999, so a stored value between
@@ -98,8 +98,8 @@ public class Lesen : SaveAbleObject
 
         if (col.gameObject.CompareTag("Player"))
 	    {
-            GameObject zombieGui =  GameObject.FindGameObjectWithTag ("LesenPanel");
-            GameObject  Panel = zombieGui.transform.GetChild(0).gameObject; 
+            GameObject lesenGui =  GameObject.FindGameObjectWithTag ("LesenPanel");
+            GameObject  Panel = lesenGui.transform.GetChild(0).gameObject; 
             Panel.gameObject.SetActive(false);
                         
         }        

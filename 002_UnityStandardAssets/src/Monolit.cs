@@ -18,8 +18,8 @@ using UnityEngine;
         if (col.gameObject.CompareTag("DynamitDMG"))
         {
             feuer.SetActive(true);
-            SpecificMoorRTZ monolit1 = transform.parent.GetComponent<SpecificMoorRTZ>();
-            monolit1.monolit1 = true;
+            SpecificMoorRTZ monortz = transform.parent.GetComponent<SpecificMoorRTZ>();
+            monortz.monolit1 = true;
             // Each hit starts its own timer, so the first timer to finish clears the flag even if
             // a later hit came after it.
             StartCoroutine(Time());

@@ -16,8 +16,8 @@ using UnityEngine;
         if (col.gameObject.CompareTag("DynamitDMG"))
         {
             feuer.SetActive(true);
-            SpecificMoorRTZ monolit2 = transform.parent.GetComponent<SpecificMoorRTZ>();
-            monolit2.monolit2 = true;
+            SpecificMoorRTZ monortz = transform.parent.GetComponent<SpecificMoorRTZ>();
+            monortz.monolit2 = true;
             // Each hit starts its own timer; the earliest timer to finish clears the flag.
             StartCoroutine(Time());
         }

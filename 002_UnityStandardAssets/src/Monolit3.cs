@@ -18,8 +18,8 @@ using UnityEngine;
         if (col.gameObject.CompareTag("DynamitDMG"))
         {
             feuer.SetActive(true);
-            SpecificMoorRTZ monolit3 = transform.parent.GetComponent<SpecificMoorRTZ>();
-            monolit3.monolit3 = true;
+            SpecificMoorRTZ monortz = transform.parent.GetComponent<SpecificMoorRTZ>();
+            monortz.monolit3 = true;
             // Each hit starts its own timer; the earliest timer to finish clears the flag.
             StartCoroutine(Time());
         }

@@ -17,8 +17,8 @@ using UnityEngine;
         if (col.gameObject.CompareTag("DynamitDMG"))
         {
             feuer.SetActive(true);
-            SpecificMoorRTZ monolit4 = transform.parent.GetComponent<SpecificMoorRTZ>();
-            monolit4.monolit4 = true;
+            SpecificMoorRTZ monortz = transform.parent.GetComponent<SpecificMoorRTZ>();
+            monortz.monolit4 = true;
             // Each hit starts its own timer; the earliest timer to finish clears the flag.
             StartCoroutine(Time());
         }

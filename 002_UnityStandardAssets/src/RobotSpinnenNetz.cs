@@ -12,8 +12,8 @@ public class RobotSpinnenNetz : MonoBehaviour
     {
         if (col.gameObject.CompareTag("Player"))
         {
-            SelfDestruct attack = transform.GetComponent<SelfDestruct>();
-            attack.enabled = false;
+            SelfDestruct selfDestruct = transform.GetComponent<SelfDestruct>();
+            selfDestruct.enabled = false;
             GameObject Collider = transform.GetChild(0).gameObject;
             Collider.SetActive(false);
 

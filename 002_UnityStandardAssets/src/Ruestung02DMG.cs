@@ -17,9 +17,9 @@ public class Ruestung02DMG : MonoBehaviour
         if (playerInfo.Ruestung02Health <= 0)
         {
             playerInfo.Ruestung02Health = 0;
-            GameObject weapon = GameObject.FindGameObjectWithTag("Ruestung02Object");
-            GameObject weaponCollider = weapon.transform.GetChild(0).gameObject;
-            weaponCollider.gameObject.SetActive(false);
+            GameObject armour = GameObject.FindGameObjectWithTag("Ruestung02Object");
+            GameObject armourChild = armour.transform.GetChild(0).gameObject;
+            armourChild.gameObject.SetActive(false);
         }
     }
     public void OnCollisionStay(Collision col)

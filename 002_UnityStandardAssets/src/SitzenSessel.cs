@@ -16,8 +16,8 @@ public class SitzenSessel : MonoBehaviour
             // which object this toggles.
             GameObject SitzenAnzeige = player.transform.GetChild(7).gameObject;
             SitzenAnzeige.SetActive(true);
-            Animator player1 = GameObject.FindWithTag("Player").GetComponent < Animator>();
-            player1.SetBool("Sitzen", true);
+            Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent < Animator>();
+            playerAnimator.SetBool("Sitzen", true);
             // The chair's first child mesh is hidden while the player sits and shown again on
             // exit.
             MeshRenderer MeshAn = transform.GetChild(0).GetComponent<MeshRenderer>();
@@ -31,8 +31,8 @@ public class SitzenSessel : MonoBehaviour
             GameObject player = GameObject.FindGameObjectWithTag("Player");
             GameObject SitzenAnzeige = player.transform.GetChild(7).gameObject;
             SitzenAnzeige.SetActive(false);
-            Animator player1 = GameObject.FindWithTag("Player").GetComponent<Animator>();
-            player1.SetBool("Sitzen", false);
+            Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent<Animator>();
+            playerAnimator.SetBool("Sitzen", false);
             MeshRenderer MeshAn = transform.GetChild(0).GetComponent<MeshRenderer>();
             MeshAn.enabled = true;
         }

@@ -13,8 +13,8 @@ public class SpinnenEiAttack : MonoBehaviour
         PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         StartCoroutine(Time());
         playerInfo.SpinnenEier -= 1;
-        Animator player2 = GameObject.FindWithTag("Player").GetComponent < Animator>();
-        player2.SetBool("Werfen", true);
+        Animator playerAnimator = GameObject.FindWithTag("Player").GetComponent < Animator>();
+        playerAnimator.SetBool("Werfen", true);
         playerInfo.Wasser -= 0.2f;
         playerInfo.Essen -= 0.2f;
         playerInfo.WC += 0.1f;

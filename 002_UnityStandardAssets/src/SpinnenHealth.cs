@@ -150,8 +150,8 @@ public class SpinnenHealth : MonoBehaviour
             StartCoroutine(Time1());
             // A laser fence hit also drains 0.25 Strom from the player, so a Player-tagged object
             // with PlayerInfo must exist.
-            PlayerInfo playt = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
-            playt.Strom -= 0.25f;
+            PlayerInfo playerInfo = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
+            playerInfo.Strom -= 0.25f;
             Health -= 500;
             if (Health <= 0)
             {

@@ -38,28 +38,28 @@ public class SpinnenSpawn : MonoBehaviour
 
         if (Number == 1)
         {
-            GameObject Fish1 = Instantiate(Resources.Load("Spinne1") as GameObject, transform.position, transform.rotation);
+            GameObject spinne1 = Instantiate(Resources.Load("Spinne1") as GameObject, transform.position, transform.rotation);
         }
         if (Number == 2)
         {
-            GameObject Fish2 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
+            GameObject spinne2 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
         }
         // Cases 2, 3 and 4 all spawn Spinne2, giving it three times the odds of Spinne1 alone.
         if (Number == 3)
         {
-            GameObject Fish3 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
+            GameObject spinne3 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
         }
         if (Number == 4)
         {
-            GameObject Fish4 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
+            GameObject spinne4 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
         }
         if (Number == 5)
         {
-            GameObject Fish1 = Instantiate(Resources.Load("Spinne1") as GameObject, transform.position, transform.rotation);
-            GameObject Fish11 = Instantiate(Resources.Load("Spinne1") as GameObject, transform.position, transform.rotation);
-            GameObject Fish2 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
-            GameObject Fish22 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
-            GameObject Fish222 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
+            GameObject spinne1 = Instantiate(Resources.Load("Spinne1") as GameObject, transform.position, transform.rotation);
+            GameObject spinne11 = Instantiate(Resources.Load("Spinne1") as GameObject, transform.position, transform.rotation);
+            GameObject spinne2 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
+            GameObject spinne22 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
+            GameObject spinne222 = Instantiate(Resources.Load("Spinne2") as GameObject, transform.position, transform.rotation);
         }
 
     }

@@ -12,16 +12,16 @@ public class Spitzhacke : MonoBehaviour
     public void DeactivateAttack() 
     {
         GameObject spitzhackeObj = GameObject.FindGameObjectWithTag("SpitzhackeObject");
-        GameObject Sword = spitzhackeObj.transform.GetChild(0).gameObject;
-        Sword.gameObject.SetActive(false);
+        GameObject spitzhacke = spitzhackeObj.transform.GetChild(0).gameObject;
+        spitzhacke.gameObject.SetActive(false);
     }
 
     public void ClickAttack()
     {
         GameObject spitzhackeObj = GameObject.FindGameObjectWithTag("SpitzhackeObject");
-        GameObject Sword = spitzhackeObj.transform.GetChild(0).gameObject;
+        GameObject spitzhacke = spitzhackeObj.transform.GetChild(0).gameObject;
 
-        Sword.gameObject.SetActive(true);
+        spitzhacke.gameObject.SetActive(true);
 
         Animator animator = GameObject.FindWithTag("Player").GetComponent<Animator>();
         animator.SetBool("WerkzeugAttacke", true);

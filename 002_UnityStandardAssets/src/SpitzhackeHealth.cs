@@ -17,8 +17,8 @@ public class SpitzhackeHealth : MonoBehaviour
         if (Player.spitzHackeHealth <= 0)
         {
             GameObject spitzhackeObj = GameObject.FindGameObjectWithTag("SpitzhackeObject");
-            GameObject Sword = spitzhackeObj.transform.GetChild(0).gameObject;
-            Sword.gameObject.SetActive(false);
+            GameObject spitzhacke = spitzhackeObj.transform.GetChild(0).gameObject;
+            spitzhacke.gameObject.SetActive(false);
         }
     }
 

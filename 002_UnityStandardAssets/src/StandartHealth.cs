@@ -195,7 +195,7 @@ public class StandartHealth : MonoBehaviour
         if (dead) yield break;
         dead = true;
         yield return new WaitForSeconds(0.01f);
-        GameObject fish = Instantiate(Resources.Load("Blood3") as GameObject, transform.position, transform.rotation);
+        GameObject blood = Instantiate(Resources.Load("Blood3") as GameObject, transform.position, transform.rotation);
         yield return new WaitForSeconds(0.01f);
         Destroy(this.gameObject);
     }

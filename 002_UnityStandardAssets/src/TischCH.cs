@@ -11,10 +11,10 @@ public class TischCH : MonoBehaviour
     {
         // Panel starts hidden; the tagged parent object itself must stay active so the tag lookup
         // can find it.
-        GameObject fish = GameObject.FindGameObjectWithTag("ChemiePanel");
+        GameObject chemiePanel = GameObject.FindGameObjectWithTag("ChemiePanel");
 
-        GameObject TexPref = fish.transform.GetChild(0).gameObject;
-        TexPref.gameObject.SetActive(false);
+        GameObject levelPanel = chemiePanel.transform.GetChild(0).gameObject;
+        levelPanel.gameObject.SetActive(false);
     }
 
 
@@ -22,10 +22,10 @@ public class TischCH : MonoBehaviour
     {
         if (col.gameObject.CompareTag("Player"))
         {
-            GameObject fish = GameObject.FindGameObjectWithTag("ChemiePanel");
+            GameObject chemiePanel = GameObject.FindGameObjectWithTag("ChemiePanel");
 
-            GameObject TexPref = fish.transform.GetChild(0).gameObject;
-            TexPref.gameObject.SetActive(true);
+            GameObject levelPanel = chemiePanel.transform.GetChild(0).gameObject;
+            levelPanel.gameObject.SetActive(true);
 
 
 
@@ -44,10 +44,10 @@ public class TischCH : MonoBehaviour
     {
         if (col.gameObject.CompareTag("Player"))
         {
-            GameObject fish = GameObject.FindGameObjectWithTag("ChemiePanel");
+            GameObject chemiePanel = GameObject.FindGameObjectWithTag("ChemiePanel");
 
-            GameObject TexPref = fish.transform.GetChild(0).gameObject;
-            TexPref.gameObject.SetActive(false);
+            GameObject levelPanel = chemiePanel.transform.GetChild(0).gameObject;
+            levelPanel.gameObject.SetActive(false);
         }
     }
 }

@@ -3,17 +3,17 @@ using UnityEngine;
 public class Zanimator : MonoBehaviour {
     void Start()
     {
-        Animator m_animator = GetComponent<Animator>();
+        Animator animator = GetComponent<Animator>();
         // The Animator stays off until this object enters a SeeArea trigger.
-        m_animator.enabled = false;
+        animator.enabled = false;
     }
 
     public void OnTriggerEnter(Collider other)
     {
         if (other.CompareTag("SeeArea"))
         {
-            Animator m_animator = GetComponent<Animator>();
-            m_animator.enabled = true;
+            Animator animator = GetComponent<Animator>();
+            animator.enabled = true;
         }
     }
     /// <summary>
@@ -23,8 +23,8 @@ public class Zanimator : MonoBehaviour {
     {
         if (other.CompareTag("SeeArea"))
         {
-            Animator m_animator = GetComponent<Animator>();
-            m_animator.enabled = false;
+            Animator animator = GetComponent<Animator>();
+            animator.enabled = false;
         }
     }
 }
