@@ -25,7 +25,7 @@ public class BauHelmDMG : MonoBehaviour
         //Deactivate BauHelm, wenn Health <= 0 ist
         if (playerInfo.BauHelmHealth <= 0)
         {
-            // Pins health at 0 so further hits cannot push it negative.
+            // Puts health back to 0 each frame it has fallen to 0 or below.
             playerInfo.BauHelmHealth = 0;
             GameObject Gmobj = GameObject.FindGameObjectWithTag("BauHelmObject");
             // Hides only child 0, so the BauHelmObject itself stays active and is still found by

@@ -26,8 +26,8 @@ public class BauLaserZaun : MonoBehaviour {
 			Instantiate(LaserZaun, transform.position, transform.rotation);
 			ObjBauLaserZaun.SetActive(false);
 
-			// The panel is looked up by name before the preview is hidden, so it must be active
-			// and named exactly "LaserZaunPanel".
+			// GameObject.Find sees only active objects, so the panel must be active and named
+			// exactly "LaserZaunPanel".
 			LaserZaunPanel = GameObject.Find("LaserZaunPanel");
 		}
 		{

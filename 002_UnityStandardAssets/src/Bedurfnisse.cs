@@ -46,7 +46,7 @@ public class Bedurfnisse : MonoBehaviour {
         StromGui.fillAmount = player.Strom / player.maxStrom;
 
         // Water at or below 0.5 is treated as empty: it snaps to 0 and health drains 0.5 per
-        // second until water rises to 0.5 or more again.
+        // second until water rises above 0.5 again.
         if (player.Wasser <= 0.5)
         {
             DangerW.SetActive(true);

@@ -12,8 +12,7 @@ public class BelRepair : MonoBehaviour {
     {
         PlayerInfo resourcen = GameObject.FindWithTag("Player").GetComponent<PlayerInfo>();
         KristallSteinBlau kristalle = GameObject.FindWithTag("KristallManager").GetComponent<KristallSteinBlau>();
-        // 49.99 thresholds let float values just under 50 through; exactly 49.99 matches both
-        // checks and the second one wins, leaving the button disabled.
+        // 49.99 thresholds let float values just under 50 through.
         if(kristalle.BlauKristall >= 49.99 && kristalle.LilaKristall >= 49.99 && resourcen.Stahl >= 49.99 && resourcen.Platinen >= 49.99)
         {
             BTA1.enabled = true;

@@ -34,8 +34,7 @@ public class ButtonMNG : MonoBehaviour
             BTBauFeld.image.color = Color.white;
 
         }
-        // Runs after the enable check, so a value equal to the threshold itself ends disabled and
-        // red.
+        // Runs after the enable check and leaves the button disabled and red below 5 seeds.
         if (stats.Samen <= 4.99)
         {
             BTBauFeld.enabled = false;

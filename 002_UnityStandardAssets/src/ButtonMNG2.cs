@@ -149,7 +149,7 @@ public class ButtonMNG2 : MonoBehaviour {
             BTBauCouch.image.color = Color.red;
         }
 
-        // The armchair costs about half the couch in each material.
+        // The armchair costs half the couch's iron and cloth and a third of its wood.
         if (stats.Eisen >= 24.99 && stats.Holz >= 49.99 && stats.Stoff >= 49.99)
         {
             BTBauCouchSessel.enabled = true;

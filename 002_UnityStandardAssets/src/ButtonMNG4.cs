@@ -75,7 +75,7 @@ public class ButtonMNG4 : MonoBehaviour {
             BTBauHelundBel.image.color = Color.red;
         }
 
-        // Enabling also requires belp to be 0, so any other belp value keeps the button off.
+        // Enabling also requires belp to be 0.
         if (belp == 0 && blau.BlauKristall >= 99.99 && blau.LilaKristall >= 99.99 && stats.Platinen >= 99.99)
         {
             BTBauHelundBel.enabled = true;

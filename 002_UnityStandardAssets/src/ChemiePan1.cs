@@ -35,8 +35,7 @@ public class ChemiePan1 : MonoBehaviour
         {
             ButtonBuildKohle.SetActive(true);
         }
-        // The two comparisons overlap at exactly 4.99, and in that case this later check wins and
-        // hides the button.
+        // Below 5 wood this later check hides the button again.
         if (PlayerInfo.Holz <= 4.99)
         {
             ButtonBuildKohle.SetActive(false);

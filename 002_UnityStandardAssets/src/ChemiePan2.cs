@@ -98,8 +98,7 @@ public class ChemiePan2 : MonoBehaviour
             ButtonChemieLv2.SetActive(true);
             ButtonChemieLv02.SetActive(false);
         }
-        // Values of exactly N minus 0.01 match both comparisons, and the hide check runs last and
-        // wins.
+        // The hide check runs last and keeps the button hidden below that whole level.
         if (PlayerInfo.ChemieLV <= 1.99)
         {
             ButtonChemieLv2.SetActive(false);

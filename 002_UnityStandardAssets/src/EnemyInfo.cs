@@ -160,7 +160,6 @@ public class EnemyInfo : SaveAbleObject {
         {
             GameObject a = Instantiate(HumanRest01, transform.position, transform.rotation);
         }
-        // Runs after the drop so the loot spawns at this enemy's position.
         DestroySaveable();
     }
     /// <summary>

@@ -26,7 +26,7 @@ public class Generator : MonoBehaviour
     private GameObject Z10;
 
     /// <summary>
-    /// This Transform is moved by each layout and used as one of the two spawn points.
+    /// This Transform is moved by layouts 1 to 5 and used as one of the two spawn points.
     /// </summary>
     public Transform spawnPositionZ01;
 
@@ -398,9 +398,9 @@ public class Generator : MonoBehaviour
     }
 
     /// <summary>
-    /// Every 80 seconds this picks one layout, moves both spawn points and sets which of ZW1, ZW2
-    /// and ZW3 is active. Each run starts the next run itself, so one call keeps the cycle going
-    /// for as long as this component runs coroutines.
+    /// Every 80 seconds this picks one layout, moves both spawn points (layout 6 leaves them) and
+    /// sets which of ZW1, ZW2 and ZW3 is active. Each run starts the next run itself, so one call
+    /// keeps the cycle going for as long as this component runs coroutines.
     /// </summary>
     IEnumerator Time()
     {

@@ -59,8 +59,8 @@ public class KlamotenPanelButtons : MonoBehaviour
 			BTBuildKlamote05.image.color = Color.white;
 		}
 		
-		// At exactly 249.99 both blocks run, and this later one leaves the buttons disabled and
-		// red. Example: 250 enables them, 249.99 does not.
+		// This later block leaves the buttons disabled and red below 250. Example: 250 enables
+		// them, 249 does not.
 		if(PlayerInfo.Stoff <= 249.99)
 		{
 			BTBuildKlamote01.enabled = false;
@@ -189,8 +189,7 @@ public class KlamotenPanelButtons : MonoBehaviour
 			ChangeRuestung02.SetActive(false);
 		}
 
-		// Each purchase is gated on both steel and brass. An amount equal to the threshold fails,
-		// because the later disabling check also matches.
+		// Each purchase is gated on both steel and brass.
 		if(PlayerInfo.Stahl >= 49.99 && PlayerInfo.Messing >= 49.99)
 		{
 			BTbuyHelm01.enabled = true;

@@ -260,7 +260,7 @@ using UnityEngine;
      /// </summary>
      public void OnCollisionStay(Collision col)
 	{
-        if (col.gameObject.CompareTag("HolzWandDMG")) //Zombie verliert HP sobald er eine Holzwand ber√ºhrt
+        if (col.gameObject.CompareTag("HolzWandDMG")) //Zombie verliert HP sobald er eine Holzwand berührt
         {
          
             Health -= 0.5f;

@@ -13,7 +13,7 @@ public class PlayerInfo : SaveAbleObject
 
     public int BauHelmmaxHealth = 2000;
     /// <summary>
-    /// Wasser, Essen and WC start at their maxima of 200; Health and maxHealth start at 100.
+    /// Wasser and Essen start at their maxima of 200 and WC at 0; Health and maxHealth start at 100.
     /// </summary>
     [SerializeField]
     public float Health = 100, maxHealth = 100, Holz, Eisen, Blei, Messing, Uran, Stein, Kohle, Stahl, StahlBeton, SchwarzPulver, Munition, Wasser = 200, maxWasser = 200, Essen = 200, maxEssen = 200, Samen, Blood, axtHealth = 250, axtmaxHealth = 250, axt2Health = 500, axt2maxHealth = 500, spitzHackeHealth = 250, spitzHackemaxHealth = 250, Kills, ChemieLV, WaffenLV, SchwertHealth, SchwertmaxHealth = 1000, AntiVirus, Dynamit, WC, maxWC = 200, Stoff, Klamote01, Klamote02, Klamote03, Klamote04, Klamote05;    //Werte der Ressourcen und des Spielers
